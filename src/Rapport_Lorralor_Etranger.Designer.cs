@@ -9,7 +9,7 @@ namespace Tools
     using System.Drawing;
     using System.Windows.Forms;
     using Microsoft.Reporting.WinForms;
-    using Tools.Properties;
+    using global::Tools.Properties;
 
     #endregion
 
@@ -67,15 +67,15 @@ namespace Tools
             // 
             // Donneurs_Ordres_Lorralor_EtrangerBindingSource
             // 
-            this.Donneurs_Ordres_Lorralor_EtrangerBindingSource.DataSource = typeof(Tools.Donneurs_Ordres_Lorralor_Etranger);
+            this.Donneurs_Ordres_Lorralor_EtrangerBindingSource.DataSource = typeof(global::Tools.Donneurs_Ordres_Lorralor_Etranger);
             // 
             // Beneficiaires_Lorralor_EtrangerBindingSource
             // 
-            this.Beneficiaires_Lorralor_EtrangerBindingSource.DataSource = typeof(Tools.Beneficiaires_Lorralor_Etranger);
+            this.Beneficiaires_Lorralor_EtrangerBindingSource.DataSource = typeof(global::Tools.Beneficiaires_Lorralor_Etranger);
             // 
             // Donnees_Controles_Lorralor_EtrangerBindingSource
             // 
-            this.Donnees_Controles_Lorralor_EtrangerBindingSource.DataSource = typeof(Tools.Donnees_Controles_Lorralor_Etranger);
+            this.Donnees_Controles_Lorralor_EtrangerBindingSource.DataSource = typeof(global::Tools.Donnees_Controles_Lorralor_Etranger);
             // 
             // Rapport_1
             // 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Tools.General;
 using System.Web.UI.WebControls;
 using System.Data.OracleClient;
 
