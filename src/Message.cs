@@ -506,6 +506,9 @@ namespace Tools
                               // space.
                               return "Veuillez sélectionner au préalable un mode de gestion ";
 
+                          case "RAPPORT":
+                              return "Rapport";
+
                           case "NO_FICHIER_TRT_RAPPORT":
                               return "Veuillez traitez un fichier avant d'en demander son rapport";
 
@@ -1022,6 +1025,9 @@ namespace Tools
 
                           case "SEL_MODE_GESTION":
                               return "Gelieve eerst een beheerswijze te kiezen.";
+
+                          case "RAPPORT":
+                              return "Verslag";
 
                           case "NO_FICHIER_TRT_RAPPORT":
                               return "Gelieve een bestand te behandelen alvoren het rapport ervan te vragen.";

@@ -62,6 +62,27 @@ namespace Tools
             this.b_Quitter = new System.Windows.Forms.Button();
             this.b_Sauver = new System.Windows.Forms.Button();
             this.donneesControlesLorralorBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.F_Fichier = new System.Windows.Forms.ToolStripMenuItem();
+            this.F_Ouvrir = new System.Windows.Forms.ToolStripMenuItem();
+            this.F_Sauver = new System.Windows.Forms.ToolStripMenuItem();
+            this.F_Enregistrer_Sous = new System.Windows.Forms.ToolStripMenuItem();
+            this.F_Rapport = new System.Windows.Forms.ToolStripMenuItem();
+            this.F_Fermer = new System.Windows.Forms.ToolStripMenuItem();
+            this.F_Quitter = new System.Windows.Forms.ToolStripMenuItem();
+            this.A_Actions = new System.Windows.Forms.ToolStripMenuItem();
+            this.A_Rechercher_Dans = new System.Windows.Forms.ToolStripMenuItem();
+            this.A_R_Tous_Beneficiaires = new System.Windows.Forms.ToolStripMenuItem();
+            this.A_R_Tous_Donneurs_Ordres = new System.Windows.Forms.ToolStripMenuItem();
+            this.A_R_Beneificiaires_Ordre_Courant = new System.Windows.Forms.ToolStripMenuItem();
+            this.A_Effacer = new System.Windows.Forms.ToolStripMenuItem();
+            this.A_E_Donneur_Ordre_Courant = new System.Windows.Forms.ToolStripMenuItem();
+            this.A_E_Beneficiaire_Courant = new System.Windows.Forms.ToolStripMenuItem();
+            this.O_Options = new System.Windows.Forms.ToolStripMenuItem();
+            this.O_Langue = new System.Windows.Forms.ToolStripMenuItem();
+            this.O_L_Francais = new System.Windows.Forms.ToolStripMenuItem();
+            this.O_L_Neerlandais = new System.Windows.Forms.ToolStripMenuItem();
+            this.M_Aide = new System.Windows.Forms.ToolStripMenuItem();
             this.Gb_Fichier_Xml.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.Dgv_Beneficiaires)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.Dgv_Donneurs_Odres)).BeginInit();
@@ -73,6 +94,7 @@ namespace Tools
             this.Gb_Donneurs_Ordres.SuspendLayout();
             this.Gb_Beneficiaires.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.donneesControlesLorralorBindingSource)).BeginInit();
+            this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
             // Gb_Fichier_Xml
@@ -81,7 +103,7 @@ namespace Tools
             this.Gb_Fichier_Xml.Controls.Add(this.l_Titre_NameSpace);
             this.Gb_Fichier_Xml.Controls.Add(this.Txt_Fichier_Xml);
             this.Gb_Fichier_Xml.Controls.Add(this.b_ouvrir_fichier);
-            this.Gb_Fichier_Xml.Location = new System.Drawing.Point(1, 8);
+            this.Gb_Fichier_Xml.Location = new System.Drawing.Point(1, 32);
             this.Gb_Fichier_Xml.Name = "Gb_Fichier_Xml";
             this.Gb_Fichier_Xml.Size = new System.Drawing.Size(580, 68);
             this.Gb_Fichier_Xml.TabIndex = 25;
@@ -221,7 +243,7 @@ namespace Tools
             // Gb_Header
             // 
             this.Gb_Header.Controls.Add(this.Dgv_En_Tete);
-            this.Gb_Header.Location = new System.Drawing.Point(4, 82);
+            this.Gb_Header.Location = new System.Drawing.Point(4, 106);
             this.Gb_Header.Name = "Gb_Header";
             this.Gb_Header.Size = new System.Drawing.Size(958, 82);
             this.Gb_Header.TabIndex = 22;
@@ -275,7 +297,7 @@ namespace Tools
             this.Gb_Donneurs_Ordres.Controls.Add(this.B_Rechercher_Dans_Donneurs_Ordres);
             this.Gb_Donneurs_Ordres.Controls.Add(this.B_Effacer_Donneur_Ordre);
             this.Gb_Donneurs_Ordres.Controls.Add(this.Dgv_Donneurs_Odres);
-            this.Gb_Donneurs_Ordres.Location = new System.Drawing.Point(4, 164);
+            this.Gb_Donneurs_Ordres.Location = new System.Drawing.Point(4, 188);
             this.Gb_Donneurs_Ordres.Name = "Gb_Donneurs_Ordres";
             this.Gb_Donneurs_Ordres.Size = new System.Drawing.Size(961, 183);
             this.Gb_Donneurs_Ordres.TabIndex = 23;
@@ -366,7 +388,7 @@ namespace Tools
             this.Gb_Beneficiaires.Controls.Add(this.l_Nbr_Beneficiaires);
             this.Gb_Beneficiaires.Controls.Add(this.Effacer_Beneficiaire);
             this.Gb_Beneficiaires.Controls.Add(this.Dgv_Beneficiaires);
-            this.Gb_Beneficiaires.Location = new System.Drawing.Point(4, 353);
+            this.Gb_Beneficiaires.Location = new System.Drawing.Point(4, 377);
             this.Gb_Beneficiaires.Name = "Gb_Beneficiaires";
             this.Gb_Beneficiaires.Size = new System.Drawing.Size(961, 237);
             this.Gb_Beneficiaires.TabIndex = 24;
@@ -445,7 +467,7 @@ namespace Tools
             this.B_Rechercher_Dans_Tous_Beneficaires.AccessibleDescription = "";
             this.B_Rechercher_Dans_Tous_Beneficaires.Enabled = false;
             this.B_Rechercher_Dans_Tous_Beneficaires.Image = global::Tools.Properties.Resources.Pb_retrieve;
-            this.B_Rechercher_Dans_Tous_Beneficaires.Location = new System.Drawing.Point(925, 50);
+            this.B_Rechercher_Dans_Tous_Beneficaires.Location = new System.Drawing.Point(925, 74);
             this.B_Rechercher_Dans_Tous_Beneficaires.Name = "B_Rechercher_Dans_Tous_Beneficaires";
             this.B_Rechercher_Dans_Tous_Beneficaires.Size = new System.Drawing.Size(36, 26);
             this.B_Rechercher_Dans_Tous_Beneficaires.TabIndex = 24;
@@ -455,7 +477,7 @@ namespace Tools
             // b_Quitter
             // 
             this.b_Quitter.Image = global::Tools.Properties.Resources.Pb_close;
-            this.b_Quitter.Location = new System.Drawing.Point(811, 8);
+            this.b_Quitter.Location = new System.Drawing.Point(811, 32);
             this.b_Quitter.Name = "b_Quitter";
             this.b_Quitter.Size = new System.Drawing.Size(36, 26);
             this.b_Quitter.TabIndex = 27;
@@ -467,7 +489,7 @@ namespace Tools
             // 
             this.b_Sauver.Enabled = false;
             this.b_Sauver.Image = global::Tools.Properties.Resources.Pb_save;
-            this.b_Sauver.Location = new System.Drawing.Point(853, 8);
+            this.b_Sauver.Location = new System.Drawing.Point(853, 32);
             this.b_Sauver.Name = "b_Sauver";
             this.b_Sauver.Size = new System.Drawing.Size(36, 26);
             this.b_Sauver.TabIndex = 26;
@@ -475,13 +497,163 @@ namespace Tools
             this.b_Sauver.Visible = false;
             this.b_Sauver.Click += new System.EventHandler(this.b_Sauver_Click);
             // 
+            // menuStrip1
+            // 
+            this.menuStrip1.BackColor = System.Drawing.Color.White;
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.F_Fichier,
+            this.A_Actions,
+            this.O_Options,
+            this.M_Aide});
+            this.menuStrip1.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip1.Name = "menuStrip1";
+            this.menuStrip1.Size = new System.Drawing.Size(970, 24);
+            this.menuStrip1.TabIndex = 28;
+            this.menuStrip1.ItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.menuStrip1_ItemClicked);
+            // 
+            // F_Fichier
+            // 
+            this.F_Fichier.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.F_Ouvrir,
+            this.F_Sauver,
+            this.F_Enregistrer_Sous,
+            this.F_Rapport,
+            this.F_Fermer,
+            this.F_Quitter});
+            this.F_Fichier.Name = "F_Fichier";
+            this.F_Fichier.Text = "Fichier";
+            // 
+            // F_Ouvrir
+            // 
+            this.F_Ouvrir.Name = "F_Ouvrir";
+            this.F_Ouvrir.Text = "Ouvrir";
+            this.F_Ouvrir.Click += new System.EventHandler(this.F_Ouvrir_Click);
+            // 
+            // F_Sauver
+            // 
+            this.F_Sauver.Name = "F_Sauver";
+            this.F_Sauver.Text = "Sauver";
+            this.F_Sauver.Click += new System.EventHandler(this.F_Sauver_Click);
+            // 
+            // F_Enregistrer_Sous
+            // 
+            this.F_Enregistrer_Sous.Name = "F_Enregistrer_Sous";
+            this.F_Enregistrer_Sous.Text = "Enregistrer sous";
+            this.F_Enregistrer_Sous.Click += new System.EventHandler(this.F_Enregistrer_Sous_Click);
+            // 
+            // F_Rapport
+            // 
+            this.F_Rapport.Name = "F_Rapport";
+            this.F_Rapport.Text = "Rapport";
+            this.F_Rapport.Click += new System.EventHandler(this.F_Rapport_Click);
+            // 
+            // F_Fermer
+            // 
+            this.F_Fermer.Name = "F_Fermer";
+            this.F_Fermer.Text = "Fermer";
+            this.F_Fermer.Click += new System.EventHandler(this.F_Fermer_Click);
+            // 
+            // F_Quitter
+            // 
+            this.F_Quitter.Name = "F_Quitter";
+            this.F_Quitter.Text = "Quitter";
+            this.F_Quitter.Click += new System.EventHandler(this.F_Quitter_Click);
+            // 
+            // A_Actions
+            // 
+            this.A_Actions.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.A_Rechercher_Dans,
+            this.A_Effacer});
+            this.A_Actions.Name = "A_Actions";
+            this.A_Actions.Text = "Actions";
+            // 
+            // A_Rechercher_Dans
+            // 
+            this.A_Rechercher_Dans.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.A_R_Tous_Beneficiaires,
+            this.A_R_Tous_Donneurs_Ordres,
+            this.A_R_Beneificiaires_Ordre_Courant});
+            this.A_Rechercher_Dans.Name = "A_Rechercher_Dans";
+            this.A_Rechercher_Dans.Text = "Rechercher dans";
+            // 
+            // A_R_Tous_Beneficiaires
+            // 
+            this.A_R_Tous_Beneficiaires.Name = "A_R_Tous_Beneficiaires";
+            this.A_R_Tous_Beneficiaires.Text = "Tous les bénéficiaires";
+            this.A_R_Tous_Beneficiaires.Click += new System.EventHandler(this.A_R_Tous_Beneficiaires_Click);
+            // 
+            // A_R_Tous_Donneurs_Ordres
+            // 
+            this.A_R_Tous_Donneurs_Ordres.Name = "A_R_Tous_Donneurs_Ordres";
+            this.A_R_Tous_Donneurs_Ordres.Text = "Tous les donneurs d'ordres";
+            this.A_R_Tous_Donneurs_Ordres.Click += new System.EventHandler(this.A_R_Tous_Donneurs_Ordres_Click);
+            // 
+            // A_R_Beneificiaires_Ordre_Courant
+            // 
+            this.A_R_Beneificiaires_Ordre_Courant.Name = "A_R_Beneificiaires_Ordre_Courant";
+            this.A_R_Beneificiaires_Ordre_Courant.Text = "Bénéficiaires du donneur d'ordre courant";
+            this.A_R_Beneificiaires_Ordre_Courant.Click += new System.EventHandler(this.A_R_Beneificiaires_Ordre_Courant_Click);
+            // 
+            // A_Effacer
+            // 
+            this.A_Effacer.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.A_E_Donneur_Ordre_Courant,
+            this.A_E_Beneficiaire_Courant});
+            this.A_Effacer.Name = "A_Effacer";
+            this.A_Effacer.Text = "Effacer";
+            // 
+            // A_E_Donneur_Ordre_Courant
+            // 
+            this.A_E_Donneur_Ordre_Courant.Name = "A_E_Donneur_Ordre_Courant";
+            this.A_E_Donneur_Ordre_Courant.Text = "Donneur ordre courant";
+            this.A_E_Donneur_Ordre_Courant.Click += new System.EventHandler(this.A_E_Donneur_Ordre_Courant_Click);
+            // 
+            // A_E_Beneficiaire_Courant
+            // 
+            this.A_E_Beneficiaire_Courant.Name = "A_E_Beneficiaire_Courant";
+            this.A_E_Beneficiaire_Courant.Text = "Bénéficiaire courant";
+            this.A_E_Beneficiaire_Courant.Click += new System.EventHandler(this.A_E_Beneficiaire_Courant_Click);
+            // 
+            // O_Options
+            // 
+            this.O_Options.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.O_Langue});
+            this.O_Options.Name = "O_Options";
+            this.O_Options.Text = "Options";
+            // 
+            // O_Langue
+            // 
+            this.O_Langue.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.O_L_Francais,
+            this.O_L_Neerlandais});
+            this.O_Langue.Name = "O_Langue";
+            this.O_Langue.Text = "Langue";
+            // 
+            // O_L_Francais
+            // 
+            this.O_L_Francais.Name = "O_L_Francais";
+            this.O_L_Francais.Text = "Français";
+            this.O_L_Francais.Click += new System.EventHandler(this.O_L_Francais_Click);
+            // 
+            // O_L_Neerlandais
+            // 
+            this.O_L_Neerlandais.Name = "O_L_Neerlandais";
+            this.O_L_Neerlandais.Text = "Néerlandais";
+            this.O_L_Neerlandais.Click += new System.EventHandler(this.O_L_Neerlandais_Click);
+            // 
+            // M_Aide
+            // 
+            this.M_Aide.Name = "M_Aide";
+            this.M_Aide.Text = "Aide";
+            this.M_Aide.Click += new System.EventHandler(this.M_Aide_Click);
+            // 
             // Tools
             // 
             this.AllowDrop = true;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
-            this.ClientSize = new System.Drawing.Size(970, 595);
+            this.ClientSize = new System.Drawing.Size(970, 619);
             this.Controls.Add(this.B_Rechercher_Dans_Tous_Beneficaires);
             this.Controls.Add(this.b_Quitter);
             this.Controls.Add(this.b_Sauver);
@@ -489,8 +661,10 @@ namespace Tools
             this.Controls.Add(this.Gb_Header);
             this.Controls.Add(this.Gb_Donneurs_Ordres);
             this.Controls.Add(this.Gb_Beneficiaires);
+            this.Controls.Add(this.menuStrip1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.MainMenuStrip = this.menuStrip1;
             this.Name = "Tools";
             this.Text = "Lorralor Sepa";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
@@ -512,7 +686,10 @@ namespace Tools
             this.Gb_Beneficiaires.ResumeLayout(false);
             this.Gb_Beneficiaires.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.donneesControlesLorralorBindingSource)).EndInit();
+            this.menuStrip1.ResumeLayout(false);
+            this.menuStrip1.PerformLayout();
             this.ResumeLayout(false);
+            this.PerformLayout();
 
         }
 
@@ -552,5 +729,26 @@ namespace Tools
         private System.Windows.Forms.BindingSource donneesControlesLorralorBindingSource;
         private System.Windows.Forms.BindingSource clValeurComboboxBindingSource;
         private System.Windows.Forms.DataGridViewCheckBoxColumn Selection;
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem F_Fichier;
+        private System.Windows.Forms.ToolStripMenuItem F_Ouvrir;
+        private System.Windows.Forms.ToolStripMenuItem F_Sauver;
+        private System.Windows.Forms.ToolStripMenuItem F_Enregistrer_Sous;
+        private System.Windows.Forms.ToolStripMenuItem F_Rapport;
+        private System.Windows.Forms.ToolStripMenuItem F_Fermer;
+        private System.Windows.Forms.ToolStripMenuItem F_Quitter;
+        private System.Windows.Forms.ToolStripMenuItem A_Actions;
+        private System.Windows.Forms.ToolStripMenuItem A_Rechercher_Dans;
+        private System.Windows.Forms.ToolStripMenuItem A_R_Tous_Beneficiaires;
+        private System.Windows.Forms.ToolStripMenuItem A_R_Tous_Donneurs_Ordres;
+        private System.Windows.Forms.ToolStripMenuItem A_R_Beneificiaires_Ordre_Courant;
+        private System.Windows.Forms.ToolStripMenuItem A_Effacer;
+        private System.Windows.Forms.ToolStripMenuItem A_E_Donneur_Ordre_Courant;
+        private System.Windows.Forms.ToolStripMenuItem A_E_Beneficiaire_Courant;
+        private System.Windows.Forms.ToolStripMenuItem O_Options;
+        private System.Windows.Forms.ToolStripMenuItem O_Langue;
+        private System.Windows.Forms.ToolStripMenuItem O_L_Francais;
+        private System.Windows.Forms.ToolStripMenuItem O_L_Neerlandais;
+        private System.Windows.Forms.ToolStripMenuItem M_Aide;
     }
 }

@@ -598,6 +598,26 @@ namespace Tools
 
             l_Nbr_Donneurs_Ordres.Text = Msg.GetMessage(Langue, "NBR_DONNEURS_ORDRES");
             l_Nbr_Beneficiaires.Text = Msg.GetMessage(Langue, "NBR_BENEF");
+            F_Fichier.Text = Msg.GetMessage(Langue, "FICHIER");
+            F_Ouvrir.Text = Msg.GetMessage(Langue, "OUVRIR");
+            F_Sauver.Text = Msg.GetMessage(Langue, "SAUVER");
+            F_Enregistrer_Sous.Text = Msg.GetMessage(Langue, "ENREGISTRER_SOUS");
+            F_Rapport.Text = Msg.GetMessage(Langue, "RAPPORT");
+            F_Fermer.Text = Msg.GetMessage(Langue, "FERMER");
+            F_Quitter.Text = Msg.GetMessage(Langue, "QUITTER");
+            A_Actions.Text = Msg.GetMessage(Langue, "ACTIONS");
+            A_Rechercher_Dans.Text = Msg.GetMessage(Langue, "RECH_DANS");
+            A_R_Tous_Beneficiaires.Text = Msg.GetMessage(Langue, "TOUS_BENEF");
+            A_R_Tous_Donneurs_Ordres.Text = Msg.GetMessage(Langue, "TOUS_DONNEURS_ORDRES");
+            A_R_Beneificiaires_Ordre_Courant.Text = Msg.GetMessage(Langue, "BENEF_DONNEUR_ORDRE_COURANT");
+            A_Effacer.Text = Msg.GetMessage(Langue, "EFFACER");
+            A_E_Donneur_Ordre_Courant.Text = Msg.GetMessage(Langue, "DONNEUR_ORDRE_COURANT");
+            A_E_Beneficiaire_Courant.Text = Msg.GetMessage(Langue, "BENEF_COURANT");
+            O_Options.Text = Msg.GetMessage(Langue, "OPTIONS");
+            O_Langue.Text = Msg.GetMessage(Langue, "LANGUE");
+            O_L_Francais.Text = Msg.GetMessage(Langue, "FRANCAIS");
+            O_L_Neerlandais.Text = Msg.GetMessage(Langue, "NEERLANDAIS");
+            M_Aide.Text = Msg.GetMessage(Langue, "AIDE");
             Libelle_Header_En_Tete();
             Libelle_Header_Donneurs_Ordres();
             Libelle_Header_Beneficiaire();
@@ -1893,10 +1913,27 @@ namespace Tools
             B_Transferer.Enabled = false;
             // Xd_Fichier_Xml becomes null here rather than an empty document.
             Xd_Fichier_Xml = null;
+            Fichier_Xml = "";
         }
 
         private void F_Sauver_Click(object sender, EventArgs e)
         {
+            b_Sauver_Click(sender, e);
+        }
+
+        private void F_Enregistrer_Sous_Click(object sender, EventArgs e)
+        {
+            Enregistrer_Sous();
+        }
+
+        private void F_Rapport_Click(object sender, EventArgs e)
+        {
+            Afficher_Rapport();
+        }
+
+        private void M_Aide_Click(object sender, EventArgs e)
+        {
+            new Aide(Langue).Show(this);
         }
 
         private void F_Ouvrir_Click(object sender, EventArgs e)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -10,17 +11,22 @@ using Xunit;
 namespace Tools.Tests
 {
     /// <summary>
-    /// Opens the program's windows as the start does, and answers the message boxes they show.
+    /// Opens the program's windows as the start does, and answers the dialogs they show.
     /// </summary>
     static class Ui
     {
         public static string Exemple(string Nom)
         {
-            string Copie = Path.Combine(Path.GetTempPath(), "tools_tests_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Copie);
-            Copie = Path.Combine(Copie, Nom);
+            string Copie = Path.Combine(Dossier_Temporaire(), Nom);
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "examples", Nom), Copie);
             return Copie;
+        }
+
+        public static string Dossier_Temporaire()
+        {
+            string Dossier = Path.Combine(Path.GetTempPath(), "tools_tests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Dossier);
+            return Dossier;
         }
 
         public static Tools Ouvrir_Sepa(string Fichier, string Langue = "FR")
@@ -37,21 +43,63 @@ namespace Tools.Tests
             return (T)Fenetre.Controls.Find(Nom, true).Single();
         }
 
+        public static void Menu(Form Fenetre, string Nom)
+        {
+            Element_Menu(Fenetre.MainMenuStrip.Items, Nom).PerformClick();
+        }
+
+        public static ToolStripMenuItem Element_Menu(ToolStripItemCollection Elements, string Nom)
+        {
+            foreach (ToolStripMenuItem Element in Elements.OfType<ToolStripMenuItem>())
+            {
+                ToolStripMenuItem Trouve = Element.Name == Nom ? Element : Element_Menu(Element.DropDownItems, Nom);
+                if (Trouve != null)
+                {
+                    return Trouve;
+                }
+            }
+            return null;
+        }
+
+        public static List<Form> Ouvertes(string Nom)
+        {
+            return Application.OpenForms.Cast<Form>().Where(f => f.Name == Nom).ToList();
+        }
+
         /// <summary>
-        /// Runs Action; each message box it shows is read into the returned list and closed with
-        /// the next of the answers (OK once they run out).
+        /// Runs Action and answers each modal dialog it shows with the next answer: a
+        /// DialogResult, a path typed into a file dialog and accepted, or an Action that handles
+        /// (and closes) the form itself. A message box takes OK once the answers run out. Returns
+        /// "title|text" for each message box and "title|proposed name" for each file dialog.
         /// </summary>
-        public static List<string> Repondre(Action Action, params DialogResult[] Reponses)
+        public static List<string> Repondre(Action Action, params object[] Reponses)
         {
             List<string> Textes = new List<string>();
-            Queue<DialogResult> File_Reponses = new Queue<DialogResult>(Reponses);
+            Queue<object> File_Reponses = new Queue<object>(Reponses);
+            HashSet<Form> Vues = new HashSet<Form>();
             Timer Minuterie = new Timer { Interval = 50 };
             Minuterie.Tick += (s, e) =>
             {
-                foreach (Form Boite in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name == "MessageBoxForm").ToList())
+                foreach (Form Boite in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !Vues.Contains(f)).ToList())
                 {
-                    Textes.Add(Boite.Controls.Cast<Control>().Select(c => c.Text).Concat(new[] { Boite.Text }).Aggregate((a, b) => a + "|" + b));
-                    Boite.DialogResult = File_Reponses.Count > 0 ? File_Reponses.Dequeue() : DialogResult.OK;
+                    Vues.Add(Boite);
+                    object Reponse = File_Reponses.Count > 0 ? File_Reponses.Dequeue() : DialogResult.OK;
+                    List<ComboBox> Noms = Boite.Controls.OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).ToList();
+                    FieldInfo Texte = Boite.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    Textes.Add(Boite.Text + "|" + (Texte != null ? Texte.GetValue(Boite) : Noms.Count > 0 ? Noms.Last().Text : ""));
+                    if (Reponse is Action<Form>)
+                    {
+                        ((Action<Form>)Reponse)(Boite);
+                    }
+                    else if (Reponse is string)
+                    {
+                        Noms.Last().Text = (string)Reponse;
+                        Boite.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+                    }
+                    else
+                    {
+                        Boite.DialogResult = (DialogResult)Reponse;
+                    }
                 }
             };
             Minuterie.Start();
