@@ -46,6 +46,15 @@ namespace Tools
             Sections[Section][Cle] = Valeur;
         }
 
+        /// <summary>
+        /// Returns the key's value, or "" when the section or the key is missing.
+        /// </summary>
+        public string GetValue(string Section, string Cle)
+        {
+            string Valeur;
+            return Sections.ContainsKey(Section) && Sections[Section].TryGetValue(Cle, out Valeur) ? Valeur : "";
+        }
+
         public void Save()
         {
             using (StreamWriter Sw = new StreamWriter(Nom_Fichier, false))

@@ -282,9 +282,11 @@ namespace Tools
             {
                 ListViewItem item = listView1.SelectedItems[0];
                 String StrSelectedText = item.Tag.ToString();
-                Variables_Globales.Nom_Fichier_Selectionne = StrSelectedText;
                 Sauver_Fichier_ini();
+                // Closing validates Txt_Disque, whose listing clears Nom_Fichier_Selectionne, so
+                // the choice is kept after Close.
                 this.Close();
+                Variables_Globales.Nom_Fichier_Selectionne = StrSelectedText;
             }
         }
 
@@ -313,9 +315,11 @@ namespace Tools
             {
                 ListViewItem item = listView1.SelectedItems[0];
                 String StrSelectedText = item.Tag.ToString();
-                Variables_Globales.Nom_Fichier_Selectionne = StrSelectedText;
                 Sauver_Fichier_ini();
+                // Closing validates Txt_Disque, whose listing clears Nom_Fichier_Selectionne, so
+                // the choice is kept after Close.
                 this.Close();
+                Variables_Globales.Nom_Fichier_Selectionne = StrSelectedText;
             }
         }
     }

@@ -86,6 +86,11 @@ namespace Tools
             {
                 Selection_Fichier_Asp2 X = new Selection_Fichier_Asp2("SEPA", Langue);
                 X.ShowDialog(this);
+                if (String.IsNullOrEmpty(Variables_Globales.Nom_Fichier_Selectionne))
+                {
+                    Txt_Fichier_Xml.Text = "";
+                    return;
+                }
                 // The shown path uses the drive letter, while Fichier_Xml keeps the UNC path.
                 Txt_Fichier_Xml.Text = Variables_Globales.Nom_Fichier_Selectionne.Replace(Variables_Globales.Drive_Unc, Variables_Globales.Lecteur + ":\\");
                 Fichier_Xml = Variables_Globales.Nom_Fichier_Selectionne;

@@ -77,10 +77,12 @@ namespace Tools.Tests
             List<string> Textes = new List<string>();
             Queue<object> File_Reponses = new Queue<object>(Reponses);
             HashSet<Form> Vues = new HashSet<Form>();
+            Exception Echec = null;
             Timer Minuterie = new Timer { Interval = 50 };
             Minuterie.Tick += (s, e) =>
             {
-                foreach (Form Boite in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !Vues.Contains(f)).ToList())
+                Form Boite = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                if (Boite != null && !Vues.Contains(Boite))
                 {
                     Vues.Add(Boite);
                     object Reponse = File_Reponses.Count > 0 ? File_Reponses.Dequeue() : DialogResult.OK;
@@ -89,7 +91,19 @@ namespace Tools.Tests
                     Textes.Add(Boite.Text + "|" + (Texte != null ? Texte.GetValue(Boite) : Noms.Count > 0 ? Noms.Last().Text : ""));
                     if (Reponse is Action<Form>)
                     {
-                        ((Action<Form>)Reponse)(Boite);
+                        // Run after this tick, so that the dialogs it opens are answered too.
+                        Boite.BeginInvoke((MethodInvoker)(() =>
+                        {
+                            try
+                            {
+                                ((Action<Form>)Reponse)(Boite);
+                            }
+                            catch (Exception Erreur)
+                            {
+                                Echec = Echec ?? Erreur;
+                                Boite.Close();
+                            }
+                        }));
                     }
                     else if (Reponse is string)
                     {
@@ -111,6 +125,10 @@ namespace Tools.Tests
             finally
             {
                 Minuterie.Stop();
+            }
+            if (Echec != null)
+            {
+                throw new Exception("Dialog answer failed", Echec);
             }
             return Textes;
         }
