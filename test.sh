@@ -9,7 +9,7 @@ dotnet build tests/Tools.Tests.csproj -c Release -nologo -v q
 export TEMP="${TMPDIR:-/tmp}" MONO_IOMAP=all
 runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 set +e
-xvfb-run -a -s "-screen 0 1400x1000x24" mono "$runner" tests/bin/Release/net48/Tools.Tests.dll -noshadow | tee /tmp/tools_tests.log
+timeout 1800 xvfb-run -a -s "-screen 0 1400x1000x24" mono "$runner" tests/bin/Release/net48/Tools.Tests.dll -noshadow | tee /tmp/tools_tests.log
 code=${PIPESTATUS[0]}
 set -e
 awk '/Total:/ { gsub(",", ""); print "tests: " ($3 - $5 - $7 - $9) " passed, " ($5 + $7) " failed" }' /tmp/tools_tests.log

@@ -125,10 +125,6 @@ namespace Tools
             Cb_Criteres.Items.Add(new ListItem(Msg.GetMessage(Langue, "CATEGORIE"), "categorie"));
             Cb_Criteres.Items.Add(new ListItem(Msg.GetMessage(Langue, "IDENTIFIANT"), "identifiant"));
 
-            // Setting the index here already raises Cb_Criteres_SelectedIndexChanged, which clears
-            // and refills Cb_Comparaison for the IBAN criterion. The items added below go into
-            // that list after it has been filled.
-            Cb_Criteres.SelectedIndex = 0;
 
             // The operator Values must match the case labels in the Rechercher_Par_* methods.
             Cb_Comparaison.Items.Add(new ListItem("=", "="));
@@ -140,6 +136,9 @@ namespace Tools
             Cb_Comparaison.Items.Add(new ListItem(Msg.GetMessage(Langue, "COMPRIS_ENTRE"), "compris_entre"));
             
             Cb_Comparaison.SelectedIndex = 0;
+            // Set after the full list above: the index raises Cb_Criteres_SelectedIndexChanged, which
+            // replaces Cb_Comparaison's items with the operators of the first criterion.
+            Cb_Criteres.SelectedIndex = 0;
 
             // Header colors set below only take effect while visual styles are turned off for the
             // headers.

@@ -76,9 +76,6 @@ namespace Tools
       Cb_Criteres.Items.Add(new ListItem(Msg.GetMessage(Langue, "MONTANT"), "montant"));
       Cb_Criteres.Items.Add(new ListItem(Msg.GetMessage(Langue, "CATEGORIE"), "categorie"));
       Cb_Criteres.Items.Add(new ListItem(Msg.GetMessage(Langue, "IDENTIFIANT"), "identifiant"));
-      // Setting the index raises Cb_Criteres_SelectedIndexChanged, which fills Cb_Comparaison for
-      // the IBAN criterion before the lines below run.
-      Cb_Criteres.SelectedIndex = 0;
 
       Cb_Comparaison.Items.Add(new ListItem("=", "="));
       Cb_Comparaison.Items.Add(new ListItem(">", ">"));
@@ -90,6 +87,9 @@ namespace Tools
       // Setting the index raises Cb_Comparaison_SelectedIndexChanged, which sets whether the
       // second box is shown.
       Cb_Comparaison.SelectedIndex = 0;
+      // Set after the full list above: the index raises Cb_Criteres_SelectedIndexChanged, which
+      // replaces Cb_Comparaison's items with the operators of the first criterion.
+      Cb_Criteres.SelectedIndex = 0;
 
       //Colorer Ecran
       Dgv_Resultat_Recherche.EnableHeadersVisualStyles = false;

@@ -84,7 +84,6 @@ namespace Tools
             Cb_Criteres.Items.Add(new ListItem(Msg.GetMessage(Langue, "ADRESSE"), "adresse"));
             Cb_Criteres.Items.Add(new ListItem(Msg.GetMessage(Langue, "CODE_PAYS"), "code_pays"));
             Cb_Criteres.Items.Add(new ListItem(Msg.GetMessage(Langue, "IDENTIFIANT"), "identifiant"));
-            Cb_Criteres.SelectedIndex = 0;
 
 
             // Displayed symbols double as values; "contient" and "compris_entre" are keys that the
@@ -97,6 +96,9 @@ namespace Tools
             Cb_Comparaison.Items.Add(new ListItem(Msg.GetMessage(Langue, "CONTIENT"), "contient"));
             Cb_Comparaison.Items.Add(new ListItem(Msg.GetMessage(Langue, "COMPRIS_ENTRE"), "compris_entre"));
             Cb_Comparaison.SelectedIndex = 0;
+            // Set after the full list above: the index raises Cb_Criteres_SelectedIndexChanged, which
+            // replaces Cb_Comparaison's items with the operators of the first criterion.
+            Cb_Criteres.SelectedIndex = 0;
 
             // Without this, the grid draws its headers with the system visual style and ignores
             // the header back color set below.

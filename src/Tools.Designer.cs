@@ -188,6 +188,7 @@ namespace Tools
             this.Dgv_Beneficiaires.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.Edition_Beneficaire);
             this.Dgv_Beneficiaires.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.Dgv_Beneficiaires_CellValidating);
             this.Dgv_Beneficiaires.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.Dgv_Beneficiaires_CellValueChanged);
+            this.Dgv_Beneficiaires.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.Dgv_Beneficiaires_DataError);
             // 
             // Selection_Benef
             // 

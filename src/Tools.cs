@@ -159,7 +159,13 @@ namespace Tools
              comboBoxColumn.ValueMember = "ID";
              comboBoxColumn.DisplayMember = "Affichage";
              comboBoxColumn.DataSource = Liste;
-             Dgv_Donneurs_Odres.Columns.Add(comboBoxColumn);
+             // Index 1, right after Selection, is where Dgv_Donneurs_Odres_EditingControlShowing
+             // looks for it; rows already loaded get their priority back.
+             Dgv_Donneurs_Odres.Columns.Insert(1, comboBoxColumn);
+             foreach (DataGridViewRow Ligne in Dgv_Donneurs_Odres.Rows)
+             {
+                 Ligne.Cells["Col_Priorite"].Value = Ligne.Cells["InstrPrty"].Value;
+             }
              // The column stays hidden until Libelle_Header_Donneurs_Ordres shows it once there
              // are rows.
              Dgv_Donneurs_Odres.Columns["Col_Priorite"].Visible = false;
@@ -212,8 +218,8 @@ namespace Tools
         private string Transformer_Fichier_Cvs_En_Xml(string Fichier_Csv)
         {
             //création du ficher xml
-            string Nom_Fichier_Xml_A_Creer = Fichier_Csv.ToUpper().Replace(".CSV", ".xml");
-            // The target name is the upper-cased CSV path with ".CSV" replaced by ".xml". If
+            string Nom_Fichier_Xml_A_Creer = Path.Combine(Path.GetDirectoryName(Fichier_Csv), Path.GetFileName(Fichier_Csv).ToUpper()).Replace(".CSV", ".xml");
+            // The target is the CSV path with its name upper-cased and ".CSV" replaced by ".xml". If
             // "FOPAI" appears after the first character, "998" is replaced by "881". Otherwise
             // "998_" becomes "FOPAI_0881_". A path with neither marker only changes its extension.
             if (Nom_Fichier_Xml_A_Creer.ToUpper().IndexOf("FOPAI") > 0)
@@ -268,7 +274,7 @@ namespace Tools
                 Date_Creation = Chaine[2].Substring(4, 4) + "-" + Chaine[2].Substring(2, 2) + "-" + Chaine[2].Substring(0, 2);
                 Date_Execution = Chaine[4].Substring(4, 4) + "-" + Chaine[4].Substring(2, 2) + "-" + Chaine[4].Substring(0, 2);
                 Donneur_Ordre = Chaine[7];
-                No_Entreprise = Chaine[30];
+                No_Entreprise = Chaine[29];
                 Ligne_Lue = Fichier.ReadLine();
             }
             Fichier.Close();
@@ -425,7 +431,7 @@ namespace Tools
             double montant = 0;
             // The amount is in cents, so 12345 gives 123.45.
             montant = double.Parse(Donnees[17].Replace(',','.'))/100;
-            Sw.WriteLine("<InstdAmt Ccy=" + '"' + "EUR" + '"' + ">" + montant.ToString() + "</InstdAmt>");
+            Sw.WriteLine("<InstdAmt Ccy=" + '"' + "EUR" + '"' + ">" + montant.ToString().Replace(',', '.') + "</InstdAmt>");
             Sw.WriteLine("</Amt>");
             Sw.WriteLine("<CdtrAgt>");
             Sw.WriteLine("<FinInstnId>");
@@ -469,6 +475,11 @@ namespace Tools
         private void Charger_Fichier()
         {
             Dgv_En_Tete.DataSource = Lire_Ent_Tete();
+            // Mono binds a plain list read-only; Dgv_En_Tete_CellBeginEdit decides what can be edited.
+            foreach (DataGridViewColumn Colonne in Dgv_En_Tete.Columns)
+            {
+                Colonne.ReadOnly = false;
+            }
             BindingSource Source_Donneurs_Ordres = new BindingSource();
             Divers D = new Divers();
             Source_Donneurs_Ordres.DataSource = D.Lire_Donneurs_Ordres(Xd_Fichier_Xml, NameSp);
@@ -1211,10 +1222,11 @@ namespace Tools
                     if (Selectionnee)
                     {
                         EndToEndIdentification = Dgv_Beneficiaires.Rows[i].Cells["EndToEndIdentification"].Value.ToString();
-                        // The match runs over every PmtInf in the document. A transaction with the
-                        // same EndToEndId under another ordering party is therefore removed too.
-                        // Each CdtTrfTxInf must hold at least one PmtId, or ElementAt(0) throws.
-                        var Fr_Tst_Element_Doc = from Elements in Xd_Fichier_Xml.Descendants(NameSp + "PmtInf").Descendants(NameSp + "CdtTrfTxInf")
+                        // The match runs over the current ordering party's PmtInf only, as the
+                        // edits do. Each CdtTrfTxInf must hold at least one PmtId, or ElementAt(0)
+                        // throws.
+                        string Payment_Information_Identification = Dgv_Donneurs_Odres.CurrentRow.Cells["PaymentInformationIdentification"].Value.ToString();
+                        var Fr_Tst_Element_Doc = from Elements in Xd_Fichier_Xml.Descendants(NameSp + "PmtInf").Where(P => P.Element(NameSp + "PmtInfId").Value == Payment_Information_Identification).Descendants(NameSp + "CdtTrfTxInf")
                                                  where (Elements.Descendants(NameSp + "PmtId").ElementAt(0).Element(NameSp + "EndToEndId") != null &&
                                             Elements.Descendants(NameSp + "PmtId").ElementAt(0).Element(NameSp + "EndToEndId").Value == EndToEndIdentification)
                                                  select Elements;
@@ -1224,7 +1236,9 @@ namespace Tools
                         // index are decreased so that the row now at i is examined next. Example:
                         // with rows A, B and C where A and B are selected, A is removed at i = 0,
                         // i returns to 0, and B is then removed at that same index.
-                        Dgv_Beneficiaires.Rows.Remove(d);
+                        // Through the BindingSource: Mono's Rows.Remove on a bound grid drops
+                        // its last row and leaves the list as it was.
+                        ((BindingSource)Dgv_Beneficiaires.DataSource).Remove(d.DataBoundItem);
                         Nombre_Beneficiaires = Nombre_Beneficiaires - 1;
                         i = i - 1;
                     }
@@ -1354,6 +1368,7 @@ namespace Tools
             if (PAy_Inf.Count == 1)
             {
                 PAy_Inf.ElementAt(0).Element(NameSp + "InstrPrty").SetValue(Priorite);
+                Dgv_Donneurs_Odres.CurrentRow.Cells["InstrPrty"].Value = Priorite;
             }
         }
 
@@ -1428,7 +1443,9 @@ namespace Tools
                         Fr_Tst_Element_Doc.Remove();
 
                         DataGridViewRow d = Dgv_Donneurs_Odres.Rows[i];
-                        Dgv_Donneurs_Odres.Rows.Remove(d);
+                        // Through the BindingSource: Mono's Rows.Remove on a bound grid drops
+                        // its last row and leaves the list as it was.
+                        ((BindingSource)Dgv_Donneurs_Odres.DataSource).Remove(d.DataBoundItem);
                         Nombre_Donneurs_Ordres = Nombre_Donneurs_Ordres - 1;
                         i = i - 1;
                     }
@@ -1720,7 +1737,7 @@ namespace Tools
                                     if (Chaine_Origine.IndexOf(".") > 0)
                                     {
                                         Chaine_Origine = Chaine_Origine.Replace(".", ",");
-                                        Dgv_Beneficiaires.CurrentRow.Cells["Montant"].Value = Chaine_Origine;
+                                        Dgv_Beneficiaires.EditingControl.Text = Chaine_Origine;
                                     }
                                 }
                             }
@@ -1734,6 +1751,25 @@ namespace Tools
                             break;
                     }
                 }
+            }
+        }
+
+        /// <summary>
+        /// Mono converts the typed text before CellValidating, so an amount that does not convert
+        /// ends here instead: one typed with a dot, such as 12.50, is taken as 12,50, and anything
+        /// else gets the message CellValidating shows.
+        /// </summary>
+        private void Dgv_Beneficiaires_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            Control Saisie = Dgv_Beneficiaires.EditingControl;
+            if (Saisie != null && Saisie.Text.IndexOf(".") > 0 && Saisie.Text.IndexOf(",") == -1)
+            {
+                Saisie.Text = Saisie.Text.Replace(".", ",");
+                Dgv_Beneficiaires.EndEdit();
+            }
+            else
+            {
+                MessageBox.Show(Msg.GetMessage(Langue, "MSG_DONNEE_INVALIDE"), Msg.GetMessage(Langue, "DONNEE_INVALIDE"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
@@ -1828,8 +1864,15 @@ namespace Tools
         #region NUMEROTER LES BENEFICIAIRES
         private void Dgv_Beneficiaires_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            // Every header click sorts that column in descending order.
-            Dgv_Beneficiaires.Sort(Dgv_Beneficiaires.Columns[e.ColumnIndex], ListSortDirection.Descending);
+            // Every header click sorts that column in descending order. The grid cannot sort the
+            // plain list it is bound to, so the list itself is sorted and the rows renumbered.
+            PropertyDescriptor Propriete = TypeDescriptor.GetProperties(typeof(Beneficiaires))[Dgv_Beneficiaires.Columns[e.ColumnIndex].DataPropertyName];
+            if (Propriete != null)
+            {
+                BindingSource Source = (BindingSource)Dgv_Beneficiaires.DataSource;
+                Source.DataSource = ((List<Beneficiaires>)Source.DataSource).OrderByDescending(b => Propriete.GetValue(b)).ToList();
+                Numeroter_Beneficiaires();
+            }
         }
         #endregion
 
@@ -2376,8 +2419,8 @@ namespace Tools
         private void Dgv_Donneurs_Odres_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
 
-            // Index 1 is Col_Priorite when that column was added right after the Selection column
-            // (index 0) and before binding appended the data columns.
+            // Index 1 is Col_Priorite, which AddComboBoxColumn inserts right after the Selection
+            // column (index 0).
             if (Dgv_Donneurs_Odres.CurrentCell.ColumnIndex == 1 && e.Control is ComboBox)
             {
                 

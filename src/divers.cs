@@ -109,11 +109,13 @@ namespace Tools
 
             }
 
-            // The whole IBAN becomes one integer here. decimal holds at most about 28 to 29
-            // digits, so an IBAN long enough to produce more digits throws OverflowException from
-            // decimal.Parse. Any non-digit left in the string throws FormatException, since the
-            // method has no catch.
-            decimal Result = decimal.Parse(No_Iban_Directe) % 97;
+            // The remainder mod 97 is taken digit by digit, so IBANs of any length fit in a
+            // decimal.
+            decimal Result = 0;
+            foreach (char Chiffre in No_Iban_Directe)
+            {
+                Result = (Result * 10 + (Chiffre - '0')) % 97;
+            }
 
             // The IBAN is valid only when the rearranged number mod 97 is exactly 1. Example:
             // GB82WEST12345698765432 rearranged and converted gives 3214282912345698765432161182,
