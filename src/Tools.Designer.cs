@@ -138,6 +138,7 @@ namespace Tools
             this.Txt_Fichier_Xml.Size = new System.Drawing.Size(497, 20);
             this.Txt_Fichier_Xml.TabIndex = 17;
             this.Txt_Fichier_Xml.DragDrop += new System.Windows.Forms.DragEventHandler(this.Txt_Fichier_Xml_DragDrop);
+            this.Txt_Fichier_Xml.DragEnter += new System.Windows.Forms.DragEventHandler(this.Tools_DragEnter);
             // 
             // b_ouvrir_fichier
             // 
@@ -189,6 +190,7 @@ namespace Tools
             this.Dgv_Beneficiaires.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.Dgv_Beneficiaires_CellValidating);
             this.Dgv_Beneficiaires.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.Dgv_Beneficiaires_CellValueChanged);
             this.Dgv_Beneficiaires.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.Dgv_Beneficiaires_DataError);
+            this.Dgv_Beneficiaires.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.Dgv_Beneficiaires_ColumnHeaderMouseClick);
             // 
             // Selection_Benef
             // 

@@ -56,11 +56,6 @@ namespace Tools.Tests
             return Doc.Descendants(Ns + "PmtInf").Single(p => p.Element(Ns + "PmtInfId").Value == Id);
         }
 
-        private void Appeler(string Methode, params object[] Arguments)
-        {
-            typeof(Tools).GetMethod(Methode, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Fenetre, Arguments);
-        }
-
         private static void Choisir(ComboBox Liste, string Valeur)
         {
             Liste.SelectedItem = Liste.Items.Cast<ListItem>().Single(i => i.Value == Valeur);
@@ -202,16 +197,24 @@ namespace Tools.Tests
             Assert.Equal("3730.75", Sauver().Descendants(Ns + "GrpHdr").Single().Element(Ns + "CtrlSum").Value);
         }
 
+        /// <summary>Drags Chemin over Cible and drops it there, as Explorer would.</summary>
+        private static void Deposer(Control Cible, string Chemin)
+        {
+            DragEventArgs Depot = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { Chemin }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None);
+            typeof(Control).GetMethod("OnDragEnter", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Cible, new object[] { Depot });
+            Assert.Equal(DragDropEffects.Copy, Depot.Effect);
+            typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Cible, new object[] { Depot });
+            Application.DoEvents();
+        }
+
         [Fact]
         public void Un_Fichier_Depose_S_Ouvre_Et_Un_Autre_Type_Vide_La_Fenetre()
         {
-            Func<string, DragEventArgs> Depot = Chemin => new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { Chemin }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
             Ui.Menu(Fenetre, "F_Fermer");
-            Appeler("Tools_DragDrop", Fenetre, Depot(Fichier));
-            Application.DoEvents();
+            Deposer(Fenetre, Fichier);
             Assert.Equal(2, Fenetre.Dgv_Donneurs_Odres.RowCount);
 
-            var Messages = Ui.Repondre(() => { Appeler("Txt_Fichier_Xml_DragDrop", Fenetre, Depot(Path.Combine(Path.GetDirectoryName(Fichier), "notes.txt"))); Application.DoEvents(); });
+            var Messages = Ui.Repondre(() => Deposer(Ui.Controle<TextBox>(Fenetre, "Txt_Fichier_Xml"), Path.Combine(Path.GetDirectoryName(Fichier), "notes.txt")));
             Assert.Equal("Erreur|Le type de fichier est invalide", Messages.Single());
             Assert.Equal(0, Fenetre.Dgv_Donneurs_Odres.RowCount);
             Assert.Equal("", Fenetre.Fichier_Xml);
@@ -230,7 +233,7 @@ namespace Tools.Tests
             Assert.All(Fenetre.Dgv_Beneficiaires.Rows.Cast<DataGridViewRow>(), r => Assert.False(bool.Parse(r.Cells["Selection_Benef"].FormattedValue.ToString())));
 
             int Colonne = Fenetre.Dgv_Beneficiaires.Columns["Name"].Index;
-            Appeler("Dgv_Beneficiaires_ColumnHeaderMouseClick", Fenetre, new DataGridViewCellMouseEventArgs(Colonne, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Fenetre.Dgv_Beneficiaires, new object[] { new DataGridViewCellMouseEventArgs(Colonne, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
             Assert.Equal(new object[] { "Dupont Marie", "Coulon Luc", "Alberts Jan" }, Fenetre.Dgv_Beneficiaires.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value));
         }
 
