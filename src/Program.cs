@@ -7,7 +7,7 @@ namespace Tools
     static class Program
     {
         /// <summary>
-        /// Tools.exe [SEPA] [file] [FR|NL]: opens the window of that mode on the file, in that
+        /// Tools.exe [SEPA|LORRALOR|LORRALOR_ETR] [file] [FR|NL]: opens the window of that mode on the file, in that
         /// language (FR when none is given).
         /// </summary>
         [STAThread]
@@ -23,6 +23,12 @@ namespace Tools
             {
                 case "SEPA":
                     Application.Run(new Tools(Fichier, Langue));
+                    break;
+                case "LORRALOR":
+                    Application.Run(new Frm_Lorralor(Fichier, Langue));
+                    break;
+                case "LORRALOR_ETR":
+                    Application.Run(new Frm_Lorralor_Etranger(Fichier, Langue));
                     break;
                 default:
                     break;

@@ -368,6 +368,162 @@ namespace Tools
             return Liste_beneficiaires;
         }
 
+        /// <summary>
+        /// Reads the Enreg_0 record of every Paiement, in file order; No_Ligne is the position.
+        /// </summary>
+        public List<Donneurs_Ordres_Lorralor> Lire_Donneurs_Ordres_Lorralor(XDocument Xd_Fichier_Xml, XNamespace NameSp, string Langue)
+        {
+
+            List<Donneurs_Ordres_Lorralor> Liste_donneurs_ordres = new List<Donneurs_Ordres_Lorralor>();
+
+            int No_Ligne = 0;
+
+            try
+            {
+
+                Liste_donneurs_ordres = (from c in Xd_Fichier_Xml.Descendants(NameSp + "Paiement").Descendants(NameSp + "Enreg_0")
+                                         select new Donneurs_Ordres_Lorralor
+                                         {
+                                             Objet_Paiement = Int32.Parse(c.Element(NameSp + "Objet_Paiement").Value),
+                                             Date_Creation = DateTime.Parse(c.Element(NameSp + "Date_Creation").Value),
+                                             Code_Application = c.Element(NameSp + "Code_Application").Value,
+                                             Date_Execution = DateTime.Parse(c.Element(NameSp + "Date_Execution").Value),
+                                             Double = c.Element(NameSp + "Double").Value,
+                                             No_Cpt_Donneur_Ordre = decimal.Parse(c.Element(NameSp + "No_Cpt_Donneur_Ordre").Value.Replace(".", ",")),
+                                             No_Code_Institution_Financiere = Int32.Parse(c.Element(NameSp + "No_Code_Institution_Financiere").Value),
+                                             No_Employeur = Int64.Parse(c.Element(NameSp + "No_Employeur").Value),
+                                             Nom_Donneur_Ordre = c.Element(NameSp + "Nom_Donneur_Ordre").Value,
+                                             Adr_Donneur_Ordre = c.Element(NameSp + "Adr_Donneur_Ordre").Value,
+                                             Code_Postal_Donneur_Ordre = c.Element(NameSp + "Code_Postal_Donneur_Ordre").Value,
+                                             Localite_Donneur_Ordre = c.Element(NameSp + "Localite_Donneur_Ordre").Value,
+                                             Langue_Donneur_Ordre = c.Element(NameSp + "Langue_Donneur_Ordre").Value,
+                                             No_Immatriculation = c.Element(NameSp + "No_Immatriculation").Value,
+                                             Id_Donneur_Ordres = c.Element(NameSp + "Id_Donneur_Ordres").Value,
+                                             Identifiant = c.Element(NameSp + "Identifiant").Value,
+                                             Inter_Banquaire = c.Element(NameSp + "Inter_Banquaire").Value,
+                                             Zone_Reservee = c.Element(NameSp + "Zone_Reservee").Value,
+                                             Zero = c.Element(NameSp + "Zero").Value,
+                                             Code_Version = c.Element(NameSp + "Code_Version").Value,
+                                             No_Ligne = No_Ligne++
+                                         }).ToList();
+
+            }
+            catch (Exception)
+            {
+                MessageBox.Show(Msg.GetMessage(Langue, "PROB_FICHIER"), Msg.GetMessage(Langue, "ERREUR"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+
+            return Liste_donneurs_ordres;
+        }
+
+        /// <summary>
+        /// Reads the Enreg_9 records whose Id_Donneur_Ordres equals the given id.
+        /// </summary>
+        public List<Donnees_Controles_Lorralor> Lire_Donnees_Controles_Lorralor(XDocument Xd_Fichier_Xml, XNamespace NameSp, string Id_Donneur_Ordres, string Langue)
+        {
+
+            List<Donnees_Controles_Lorralor> Liste_donnees_controles = new List<Donnees_Controles_Lorralor>();
+
+            try
+            {
+
+                Liste_donnees_controles = (from c in Xd_Fichier_Xml.Descendants(NameSp + "Paiement").Descendants(NameSp + "Enreg_9").Where(c => c.Element(NameSp + "Id_Donneur_Ordres").Value.ToString() == Id_Donneur_Ordres)
+                                           select new Donnees_Controles_Lorralor
+                                           {
+                                               Nbr_Enreg_1_Et_2 = Int64.Parse(c.Element(NameSp + "Nbr_Enreg_1_Et_2").Value),
+                                               Nbr_Ordre_Paiement = Int64.Parse(c.Element(NameSp + "Nbr_Ordre_Paiement").Value),
+                                               Total_Montant = decimal.Parse(c.Element(NameSp + "Total_Montant").Value.Replace(".", ",")),
+                                               Total_Num_Compte = decimal.Parse(c.Element(NameSp + "Total_Num_Compte").Value.Replace(".", ",")),
+                                               No_Identification_Remettant = c.Element(NameSp + "No_Identification_Remettant").Value,
+                                               Reference_Fichier_Paiement = c.Element(NameSp + "Reference_Fichier_Paiement").Value,
+                                               Id_Donneur_Ordres = c.Element(NameSp + "Id_Donneur_Ordres").Value,
+                                               Identifiant = c.Element(NameSp + "Identifiant").Value,
+                                               Blanc = c.Element(NameSp + "Blanc").Value,
+                                               Reservee = c.Element(NameSp + "Reservee").Value
+                                           }).ToList();
+
+            }
+            catch (Exception)
+            {
+                MessageBox.Show(Msg.GetMessage(Langue, "PROB_FICHIER"), Msg.GetMessage(Langue, "ERREUR"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+
+            return Liste_donnees_controles;
+        }
+
+        /// <summary>
+        /// Reads the Enreg_0 record of every Paiement of a foreign file, in file order; No_Ligne is
+        /// the position.
+        /// </summary>
+        public List<Donneurs_Ordres_Lorralor_Etranger> Lire_Donneurs_Ordres_Lorralor_Etranger(XDocument Xd_Fichier_Xml, XNamespace NameSp, string Langue)
+        {
+
+            List<Donneurs_Ordres_Lorralor_Etranger> Liste_donneurs_ordres_etranger = new List<Donneurs_Ordres_Lorralor_Etranger>();
+
+            int No_Ligne = 0;
+
+            try
+            {
+
+                Liste_donneurs_ordres_etranger = (from c in Xd_Fichier_Xml.Descendants(NameSp + "Paiement").Descendants(NameSp + "Enreg_0")
+                                                  select new Donneurs_Ordres_Lorralor_Etranger
+                                                  {
+                                                      Date_Creation = DateTime.Parse(c.Element(NameSp + "Date_Creation").Value),
+                                                      Blanc = c.Element(NameSp + "Blanc").Value,
+                                                      Num_Code_Protocolaire = int.Parse(c.Element(NameSp + "Num_Code_Protocolaire").Value),
+                                                      Code_Application = int.Parse(c.Element(NameSp + "Code_Application").Value),
+                                                      Num_Reference_Fichier = c.Element(NameSp + "Num_Reference_Fichier").Value,
+                                                      Num_Identification_Remettant = decimal.Parse(c.Element(NameSp + "Num_Identification_Remettant").Value.Replace(".", ",")),
+                                                      Num_Identification_Donneur_Ordres = decimal.Parse(c.Element(NameSp + "Num_Identification_Donneur_Ordres").Value.Replace(".", ",")),
+                                                      Duplication = c.Element(NameSp + "Duplication").Value,
+                                                      Code_Version = int.Parse(c.Element(NameSp + "Code_Version").Value),
+                                                      Zone_Reservee_Bilaterale = c.Element(NameSp + "Zone_Reservee_Bilaterale").Value,
+                                                      Code_Globalisation = int.Parse(c.Element(NameSp + "Code_Globalisation").Value),
+                                                      Blanc2 = c.Element(NameSp + "Blanc2").Value,
+                                                      Sous_Code_Version = int.Parse(c.Element(NameSp + "Sous_Code_Version").Value),
+                                                      Blanc3 = c.Element(NameSp + "Blanc3").Value,
+                                                      Id_Donneur_Ordres = c.Element(NameSp + "Id_Donneur_Ordres").Value,
+                                                      No_Ligne = No_Ligne++
+                                                  }).ToList();
+
+            }
+            catch (Exception)
+            {
+                MessageBox.Show(Msg.GetMessage(Langue, "PROB_FICHIER"), Msg.GetMessage(Langue, "ERREUR"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+
+            return Liste_donneurs_ordres_etranger;
+        }
+
+        /// <summary>
+        /// Reads the Enreg_9 records of a foreign file whose Id_Donneur_Ordres equals the given id.
+        /// </summary>
+        public List<Donnees_Controles_Lorralor_Etranger> Lire_Donnees_Controles_Lorralor_Etranger(XDocument Xd_Fichier_Xml, XNamespace NameSp, string Id_Donneur_Ordres, string Langue)
+        {
+
+            List<Donnees_Controles_Lorralor_Etranger> Liste_donnees_controles_etranger = new List<Donnees_Controles_Lorralor_Etranger>();
+
+            try
+            {
+
+                Liste_donnees_controles_etranger = (from c in Xd_Fichier_Xml.Descendants(NameSp + "Paiement").Descendants(NameSp + "Enreg_9").Where(c => c.Element(NameSp + "Id_Donneur_Ordres").Value.ToString() == Id_Donneur_Ordres)
+                                                    select new Donnees_Controles_Lorralor_Etranger
+                                                    {
+                                                        Nbr_Enreg = Int64.Parse(c.Element(NameSp + "Nbr_Enreg").Value),
+                                                        Nbr_Ordre_Paiement = Int64.Parse(c.Element(NameSp + "Nbr_Ordre_Paiement").Value),
+                                                        Total_Montant = decimal.Parse(c.Element(NameSp + "Total_Montant").Value.Replace(".", ",")),
+                                                        Id_Donneur_Ordres = c.Element(NameSp + "Id_Donneur_Ordres").Value
+                                                    }).ToList();
+
+            }
+            catch (Exception)
+            {
+                MessageBox.Show(Msg.GetMessage(Langue, "PROB_FICHIER"), Msg.GetMessage(Langue, "ERREUR"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+
+            return Liste_donnees_controles_etranger;
+        }
+
         public List<Beneficiaires_Lorralor_Etranger> Lire_Beneficiaires_Lorralor_Etranger(XDocument Xd_Fichier_Xml, XNamespace NameSp, string Id_Donneur_Ordres, int No_Ligne_Donneur_Ordre, string Langue)
         {
 

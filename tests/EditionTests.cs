@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using ListItem = System.Web.UI.WebControls.ListItem;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -54,11 +53,6 @@ namespace Tools.Tests
         private XElement Paiement(XDocument Doc, string Id)
         {
             return Doc.Descendants(Ns + "PmtInf").Single(p => p.Element(Ns + "PmtInfId").Value == Id);
-        }
-
-        private static void Choisir(ComboBox Liste, string Valeur)
-        {
-            Liste.SelectedItem = Liste.Items.Cast<ListItem>().Single(i => i.Value == Valeur);
         }
 
         [Fact]
@@ -237,35 +231,20 @@ namespace Tools.Tests
             Assert.Equal(new object[] { "Dupont Marie", "Coulon Luc", "Alberts Jan" }, Fenetre.Dgv_Beneficiaires.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value));
         }
 
-        private static Form Chercher(Form Recherche, string Critere, string Operateur, string Valeur_1, string Valeur_2 = "")
-        {
-            Choisir(Ui.Controle<ComboBox>(Recherche, "Cb_Criteres"), Critere);
-            Choisir(Ui.Controle<ComboBox>(Recherche, "Cb_Comparaison"), Operateur);
-            Ui.Controle<TextBox>(Recherche, "Txt_Critere_1").Text = Valeur_1;
-            Ui.Controle<TextBox>(Recherche, "Txt_Critere_2").Text = Valeur_2;
-            Ui.Controle<Button>(Recherche, "B_Chercher").PerformClick();
-            return Recherche;
-        }
-
-        private static object[] Resultats(Form Recherche, string Colonne)
-        {
-            return Ui.Controle<DataGridView>(Recherche, "Dgv_Resultat_Recherche").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[Colonne].Value).ToArray();
-        }
-
         [Fact]
         public void La_Recherche_Des_Donneurs_D_Ordre_Trouve_Compte_Et_Va_Vers_La_Ligne()
         {
             Ui.Menu(Fenetre, "A_R_Tous_Donneurs_Ordres");
             Form Recherche = Ui.Ouvertes("Search_Donneurs_Ordres").Single();
-            Assert.Equal(new object[] { "PMT-67890-0002" }, Resultats(Chercher(Recherche, "NO_EMPLOYEUR", ">", "12345"), "PaymentInformationIdentification"));
-            Assert.Equal(2, Resultats(Chercher(Recherche, "NO_EMPLOYEUR", "compris_entre", "12345", "67890"), "Name").Length);
-            Assert.Equal(new object[] { "Transports Peeters NV" }, Resultats(Chercher(Recherche, "nom", "contient", "peeters"), "Name"));
-            Assert.Equal(new object[] { "Boulangerie Dupuis SPRL" }, Resultats(Chercher(Recherche, "dt_execution", "<=", "2026-12-15"), "Name"));
-            Assert.Equal(2, Resultats(Chercher(Recherche, "code_pays", "=", "be"), "Name").Length);
+            Assert.Equal(new object[] { "PMT-67890-0002" }, Ui.Resultats(Ui.Chercher(Recherche, "NO_EMPLOYEUR", ">", "12345"), "PaymentInformationIdentification"));
+            Assert.Equal(2, Ui.Resultats(Ui.Chercher(Recherche, "NO_EMPLOYEUR", "compris_entre", "12345", "67890"), "Name").Length);
+            Assert.Equal(new object[] { "Transports Peeters NV" }, Ui.Resultats(Ui.Chercher(Recherche, "nom", "contient", "peeters"), "Name"));
+            Assert.Equal(new object[] { "Boulangerie Dupuis SPRL" }, Ui.Resultats(Ui.Chercher(Recherche, "dt_execution", "<=", "2026-12-15"), "Name"));
+            Assert.Equal(2, Ui.Resultats(Ui.Chercher(Recherche, "code_pays", "=", "be"), "Name").Length);
             Assert.Equal("2", Ui.Controle<Label>(Recherche, "l_Val_Nbr_Donneurs_Ordres").Text);
-            Assert.Single(Ui.Repondre(() => Chercher(Recherche, "NO_EMPLOYEUR", "=", "abc")));
+            Assert.Single(Ui.Repondre(() => Ui.Chercher(Recherche, "NO_EMPLOYEUR", "=", "abc")));
 
-            Chercher(Recherche, "identifiant", "=", "pmt-67890-0002");
+            Ui.Chercher(Recherche, "identifiant", "=", "pmt-67890-0002");
             Ui.Controle<Button>(Recherche, "B_Aller_Vers").PerformClick();
             Assert.Equal(1, Fenetre.Dgv_Donneurs_Odres.CurrentRow.Index);
             Assert.Equal("Visser Eva", Fenetre.Dgv_Beneficiaires.Rows[0].Cells["Name"].Value);
@@ -276,15 +255,15 @@ namespace Tools.Tests
         {
             Ui.Menu(Fenetre, "A_R_Beneificiaires_Ordre_Courant");
             Form Recherche = Ui.Ouvertes("Search_Beneficiaires").Single();
-            Assert.Equal(new object[] { "Dupont Marie", "Coulon Luc" }, Resultats(Chercher(Recherche, "montant", ">=", "1250.50"), "Name"));
-            Assert.Equal(new object[] { "Alberts Jan" }, Resultats(Chercher(Recherche, "montant", "compris_entre", "900", "1000"), "Name"));
-            Assert.Equal(new object[] { "Coulon Luc" }, Resultats(Chercher(Recherche, "adresse", "contient", "liege"), "Name"));
-            Assert.Equal(new object[] { "Alberts Jan" }, Resultats(Chercher(Recherche, "no_bic", "=", "kredbebb"), "Name"));
+            Assert.Equal(new object[] { "Dupont Marie", "Coulon Luc" }, Ui.Resultats(Ui.Chercher(Recherche, "montant", ">=", "1250.50"), "Name"));
+            Assert.Equal(new object[] { "Alberts Jan" }, Ui.Resultats(Ui.Chercher(Recherche, "montant", "compris_entre", "900", "1000"), "Name"));
+            Assert.Equal(new object[] { "Coulon Luc" }, Ui.Resultats(Ui.Chercher(Recherche, "adresse", "contient", "liege"), "Name"));
+            Assert.Equal(new object[] { "Alberts Jan" }, Ui.Resultats(Ui.Chercher(Recherche, "no_bic", "=", "kredbebb"), "Name"));
             Assert.Equal("1", Ui.Controle<Label>(Recherche, "l_Val_Nbr_Beneficiaires").Text);
-            Assert.Single(Ui.Repondre(() => Chercher(Recherche, "montant", "=", "douze")));
-            Assert.Empty(Resultats(Recherche, "Name"));
+            Assert.Single(Ui.Repondre(() => Ui.Chercher(Recherche, "montant", "=", "douze")));
+            Assert.Empty(Ui.Resultats(Recherche, "Name"));
 
-            Chercher(Recherche, "nom", "=", "coulon luc");
+            Ui.Chercher(Recherche, "nom", "=", "coulon luc");
             Ui.Controle<Button>(Recherche, "B_Aller_Vers").PerformClick();
             Assert.Equal(2, Fenetre.Dgv_Beneficiaires.CurrentRow.Index);
         }
@@ -294,12 +273,12 @@ namespace Tools.Tests
         {
             Ui.Menu(Fenetre, "A_R_Tous_Beneficiaires");
             Form Recherche = Ui.Ouvertes("Search_All_Beneficiaires").Single();
-            Assert.Equal(new object[] { "Coulon Luc", "Visser Eva" }, Resultats(Chercher(Recherche, "montant", ">", "1300"), "Name"));
-            Assert.Equal(new object[] { "Visser Eva" }, Resultats(Chercher(Recherche, "no_iban", "contient", "nl91"), "Name"));
+            Assert.Equal(new object[] { "Coulon Luc", "Visser Eva" }, Ui.Resultats(Ui.Chercher(Recherche, "montant", ">", "1300"), "Name"));
+            Assert.Equal(new object[] { "Visser Eva" }, Ui.Resultats(Ui.Chercher(Recherche, "no_iban", "contient", "nl91"), "Name"));
             Assert.Equal("1", Ui.Controle<Label>(Recherche, "l_Val_Nbr_Beneficiaires").Text);
-            Assert.Single(Ui.Repondre(() => Chercher(Recherche, "montant", "<", "x")));
+            Assert.Single(Ui.Repondre(() => Ui.Chercher(Recherche, "montant", "<", "x")));
 
-            Chercher(Recherche, "nom", "=", "bernard paul");
+            Ui.Chercher(Recherche, "nom", "=", "bernard paul");
             Ui.Controle<Button>(Recherche, "B_Aller_Vers").PerformClick();
             Assert.Equal(1, Fenetre.Dgv_Donneurs_Odres.CurrentRow.Index);
             Assert.Equal("Bernard Paul", Fenetre.Dgv_Beneficiaires.CurrentRow.Cells["Name"].Value);

@@ -66,6 +66,26 @@ namespace Tools.Tests
             return Application.OpenForms.Cast<Form>().Where(f => f.Name == Nom).ToList();
         }
 
+        public static void Choisir(ComboBox Liste, string Valeur)
+        {
+            Liste.SelectedItem = Liste.Items.Cast<System.Web.UI.WebControls.ListItem>().Single(i => i.Value == Valeur);
+        }
+
+        public static Form Chercher(Form Recherche, string Critere, string Operateur, string Valeur_1, string Valeur_2 = "")
+        {
+            Choisir(Ui.Controle<ComboBox>(Recherche, "Cb_Criteres"), Critere);
+            Choisir(Ui.Controle<ComboBox>(Recherche, "Cb_Comparaison"), Operateur);
+            Ui.Controle<TextBox>(Recherche, "Txt_Critere_1").Text = Valeur_1;
+            Ui.Controle<TextBox>(Recherche, "Txt_Critere_2").Text = Valeur_2;
+            Ui.Controle<Button>(Recherche, "B_Chercher").PerformClick();
+            return Recherche;
+        }
+
+        public static object[] Resultats(Form Recherche, string Colonne)
+        {
+            return Ui.Controle<DataGridView>(Recherche, "Dgv_Resultat_Recherche").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[Colonne].Value).ToArray();
+        }
+
         /// <summary>
         /// Runs Action and answers each modal dialog it shows with the next answer: a
         /// DialogResult, a path typed into a file dialog and accepted, or an Action that handles
