@@ -34,10 +34,7 @@ namespace Tools.Tests
 
         public void Dispose()
         {
-            foreach (Form F in Application.OpenForms.Cast<Form>().ToList())
-            {
-                F.Close();
-            }
+            Ui.Fermer_Tout();
             Directory.Delete(Path.Combine("/client/c$", Nom), true);
             if (Lien_Cree)
             {

@@ -22,10 +22,7 @@ namespace Tools.Tests
 
         public void Dispose()
         {
-            foreach (Form F in Application.OpenForms.Cast<Form>().ToList())
-            {
-                F.Close();
-            }
+            Ui.Fermer_Tout();
         }
 
         /// <summary>Types Texte into the cell as a user would and leaves it; returns the messages shown.</summary>

@@ -11,10 +11,7 @@ namespace Tools.Tests
     {
         public void Dispose()
         {
-            foreach (Form F in Application.OpenForms.Cast<Form>().ToList())
-            {
-                F.Close();
-            }
+            Ui.Fermer_Tout();
         }
 
         private static T Ouvrir<T>(T Fenetre) where T : Form

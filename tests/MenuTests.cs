@@ -19,10 +19,7 @@ namespace Tools.Tests
 
         public void Dispose()
         {
-            foreach (Form F in Application.OpenForms.Cast<Form>().ToList())
-            {
-                F.Close();
-            }
+            Ui.Fermer_Tout();
         }
 
         [Fact]

@@ -38,6 +38,14 @@ namespace Tools.Tests
             return Fenetre;
         }
 
+        public static void Fermer_Tout()
+        {
+            foreach (Form F in Application.OpenForms.Cast<Form>().ToList())
+            {
+                F.Close();
+            }
+        }
+
         public static T Controle<T>(Form Fenetre, string Nom) where T : Control
         {
             return (T)Fenetre.Controls.Find(Nom, true).Single();
