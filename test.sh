@@ -7,7 +7,7 @@ if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null; then
 fi
 dotnet build tests/Tools.Tests.csproj -c Release -nologo -v q
 export TEMP="${TMPDIR:-/tmp}" MONO_IOMAP=all
-runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+runner="$(dotnet nuget locals global-packages -l | sed "s/^global-packages: //")xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 set +e
 timeout 1800 xvfb-run -a -s "-screen 0 1400x1000x24" mono "$runner" tests/bin/Release/net48/Tools.Tests.dll -noshadow | tee /tmp/tools_tests.log
 code=${PIPESTATUS[0]}
