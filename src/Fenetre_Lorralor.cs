@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -12,7 +13,7 @@ namespace Tools
     /// button, the ordering parties, the current party's beneficiaries and control data, and the
     /// three buttons that open the two searches and the report. Each window reads its own records.
     /// </summary>
-    public abstract class Fenetre_Lorralor : Form
+    public class Fenetre_Lorralor : Form
     {
         public string Langue;
         public string Fichier_Lorralor = "";
@@ -30,14 +31,25 @@ namespace Tools
         private int Dernier_Donneur_Ordre_Selectionne = -1;
         private string Type_Paiement;
         private string Filtre;
+        private Func<XDocument, XNamespace, string, IList> Lire_Donneurs_Ordres;
+        private Func<XDocument, XNamespace, string, int, string, IList> Lire_Beneficiaires;
+        private Func<XDocument, XNamespace, string, string, IList> Lire_Donnees_Controles;
 
         /// <summary>
         /// Type_Fichier_Paiement is the file type of Selection_Fichier_Asp2 in ASP mode, Filtre the
-        /// message key of the open dialog's filter. Each button gives its name, its image, the
-        /// message key of its tooltip and the window it opens.
+        /// message key of the open dialog's filter. The three readers of Divers give the ordering
+        /// parties, and the beneficiaries and control data of one party's Id_Donneur_Ordres. Each
+        /// button gives its name, its image, the message key of its tooltip and the window it opens.
         /// </summary>
-        protected Fenetre_Lorralor(string Nom_Fichier, string Lng, string Nom, string Type_Fichier_Paiement, string Cle_Filtre, params Tuple<string, Image, string, Func<Form>>[] Boutons)
+        protected Fenetre_Lorralor(string Nom_Fichier, string Lng, string Nom, string Type_Fichier_Paiement, string Cle_Filtre,
+            Func<XDocument, XNamespace, string, IList> Lecteur_Donneurs_Ordres,
+            Func<XDocument, XNamespace, string, int, string, IList> Lecteur_Beneficiaires,
+            Func<XDocument, XNamespace, string, string, IList> Lecteur_Donnees_Controles,
+            params Tuple<string, Image, string, Func<Form>>[] Boutons)
         {
+            Lire_Donneurs_Ordres = Lecteur_Donneurs_Ordres;
+            Lire_Beneficiaires = Lecteur_Beneficiaires;
+            Lire_Donnees_Controles = Lecteur_Donnees_Controles;
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("fr-be");
             System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.CurrencySymbol = '\u20ac'.ToString();
             Langue = Lng;
@@ -81,12 +93,6 @@ namespace Tools
             }
             Load += (s, e) => { if (Fichier_Lorralor != "") { Txt_Fichier_Lorralor.Text = Fichier_Lorralor; Charger_Fichier(); } };
         }
-
-        protected abstract IList Lire_Donneurs_Ordres();
-
-        protected abstract IList Lire_Beneficiaires(int No_Ligne_Donneur_Ordre);
-
-        protected abstract IList Lire_Donnees_Controles(int No_Ligne_Donneur_Ordre);
 
         private GroupBox Groupe(string Cle, int Haut, int Hauteur)
         {
@@ -170,7 +176,7 @@ namespace Tools
             Xd_Fichier_Xml = XDocument.Load(Fichier_Lorralor);
             Dernier_Donneur_Ordre_Selectionne = -1;
             BindingSource Source = new BindingSource();
-            Source.DataSource = Lire_Donneurs_Ordres();
+            Source.DataSource = Lire_Donneurs_Ordres(Xd_Fichier_Xml, NameSp, Langue);
             Dgv_Donneurs_Odres.DataSource = Source;
             Dgv_Donneurs_Odres_SelectionChanged(Dgv_Donneurs_Odres, EventArgs.Empty);
             foreach (Button Bouton in Boutons_Actions)
@@ -190,10 +196,13 @@ namespace Tools
                 return;
             }
             Dernier_Donneur_Ordre_Selectionne = Dgv_Donneurs_Odres.CurrentRow.Index;
+            // Both kinds of ordering party carry their Id_Donneur_Ordres.
+            object Donneur_Ordre = Dgv_Donneurs_Odres.CurrentRow.DataBoundItem;
+            string Id_Donneur_Ordres = (string)TypeDescriptor.GetProperties(Donneur_Ordre)["Id_Donneur_Ordres"].GetValue(Donneur_Ordre);
             BindingSource Source = new BindingSource();
-            Source.DataSource = Lire_Beneficiaires(Dernier_Donneur_Ordre_Selectionne);
+            Source.DataSource = Lire_Beneficiaires(Xd_Fichier_Xml, NameSp, Id_Donneur_Ordres, Dernier_Donneur_Ordre_Selectionne, Langue);
             Dgv_Beneficiaires.DataSource = Source;
-            Dgv_Donnees_Controle.DataSource = Lire_Donnees_Controles(Dernier_Donneur_Ordre_Selectionne);
+            Dgv_Donnees_Controle.DataSource = Lire_Donnees_Controles(Xd_Fichier_Xml, NameSp, Id_Donneur_Ordres, Langue);
         }
     }
 }
