@@ -34,22 +34,26 @@ namespace Tools
         private Func<XDocument, XNamespace, string, IList> Lire_Donneurs_Ordres;
         private Func<XDocument, XNamespace, string, int, string, IList> Lire_Beneficiaires;
         private Func<XDocument, XNamespace, string, string, IList> Lire_Donnees_Controles;
+        private Dictionary<string, string> Cles_Colonnes;
 
         /// <summary>
         /// Type_Fichier_Paiement is the file type of Selection_Fichier_Asp2 in ASP mode, Filtre the
         /// message key of the open dialog's filter. The three readers of Divers give the ordering
-        /// parties, and the beneficiaries and control data of one party's Id_Donneur_Ordres. Each
+        /// parties, and the beneficiaries and control data of one party's Id_Donneur_Ordres.
+        /// Cles_Colonnes gives the message key of the header of each captioned property. Each
         /// button gives its name, its image, the message key of its tooltip and the window it opens.
         /// </summary>
         protected Fenetre_Lorralor(string Nom_Fichier, string Lng, string Nom, string Type_Fichier_Paiement, string Cle_Filtre,
             Func<XDocument, XNamespace, string, IList> Lecteur_Donneurs_Ordres,
             Func<XDocument, XNamespace, string, int, string, IList> Lecteur_Beneficiaires,
             Func<XDocument, XNamespace, string, string, IList> Lecteur_Donnees_Controles,
+            Dictionary<string, string> Cles_Colonnes,
             params Tuple<string, Image, string, Func<Form>>[] Boutons)
         {
             Lire_Donneurs_Ordres = Lecteur_Donneurs_Ordres;
             Lire_Beneficiaires = Lecteur_Beneficiaires;
             Lire_Donnees_Controles = Lecteur_Donnees_Controles;
+            this.Cles_Colonnes = Cles_Colonnes;
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("fr-be");
             System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.CurrencySymbol = '\u20ac'.ToString();
             Langue = Lng;
@@ -178,6 +182,7 @@ namespace Tools
             BindingSource Source = new BindingSource();
             Source.DataSource = Lire_Donneurs_Ordres(Xd_Fichier_Xml, NameSp, Langue);
             Dgv_Donneurs_Odres.DataSource = Source;
+            Libeller_Colonnes(Dgv_Donneurs_Odres);
             Dgv_Donneurs_Odres_SelectionChanged(Dgv_Donneurs_Odres, EventArgs.Empty);
             foreach (Button Bouton in Boutons_Actions)
             {
@@ -203,6 +208,22 @@ namespace Tools
             Source.DataSource = Lire_Beneficiaires(Xd_Fichier_Xml, NameSp, Id_Donneur_Ordres, Dernier_Donneur_Ordre_Selectionne, Langue);
             Dgv_Beneficiaires.DataSource = Source;
             Dgv_Donnees_Controle.DataSource = Lire_Donnees_Controles(Xd_Fichier_Xml, NameSp, Id_Donneur_Ordres, Langue);
+            Libeller_Colonnes(Dgv_Beneficiaires);
+            Libeller_Colonnes(Dgv_Donnees_Controle);
+        }
+
+        /// <summary>
+        /// Captions the bound columns in the window's language; a column with no key keeps its name.
+        /// </summary>
+        private void Libeller_Colonnes(DataGridView Dgv)
+        {
+            foreach (DataGridViewColumn Colonne in Dgv.Columns)
+            {
+                if (Cles_Colonnes.ContainsKey(Colonne.DataPropertyName))
+                {
+                    Colonne.HeaderText = Msg.GetMessage(Langue, Cles_Colonnes[Colonne.DataPropertyName]);
+                }
+            }
         }
     }
 }

@@ -227,8 +227,8 @@ namespace Tools
         private void Cb_Criteres_SelectedIndexChanged(object sender, EventArgs e)
         {
             ListItem lItem = (ListItem)Cb_Criteres.Items[Cb_Criteres.SelectedIndex];
-            // Each criterion picks its operator list. The first three get the list with a range,
-            // the last three the list with "contient".
+            // Each criterion picks its operator list. The file reference gets the list with
+            // "contient", the others the list with a range.
             switch (lItem.Value)
             {
                 case "DT_CREATION":
@@ -244,10 +244,10 @@ namespace Tools
                     Remplir_Comparaison_Sans_Compris_Entre();
                     break;
                 case "NUM_IDENT_REMETTANT":
-                    Remplir_Comparaison_Sans_Compris_Entre();
+                    Remplir_Comparaison_Sans_Contient();
                     break;
                 case "NUM_IDENT_DONNEUR_ORDRE":
-                    Remplir_Comparaison_Sans_Compris_Entre();
+                    Remplir_Comparaison_Sans_Contient();
                     break;
             }
         }

@@ -1454,6 +1454,8 @@ namespace Tools
             // Renumbers first, then recomputes the header from the rows that remain.
             Numeroter_Donneurs_Ordres();
             Calculer_En_Tete(Xd_Fichier_Xml);
+            // Mono does not raise SelectionChanged for the party that becomes current.
+            Dgv_Debiteur_SelectionChanged(null, null);
             if (Dgv_Donneurs_Odres.RowCount > 1)
             {
                 B_Effacer_Donneur_Ordre.Enabled = true;
@@ -2253,8 +2255,8 @@ namespace Tools
             int Nbr_Val = Dgv_Donneurs_Odres.RowCount;
             for (int i = 0; i < Nbr_Val; i++)
             {
-                // The checkbox column accepts the string "true" and formats it as a boolean.
-                Dgv_Donneurs_Odres.Rows[i].Cells["Selection"].Value = "true";
+                // The checkbox cells hold booleans: Mono draws a string "true" as an empty box.
+                Dgv_Donneurs_Odres.Rows[i].Cells["Selection"].Value = true;
             }
         }
 
@@ -2263,7 +2265,7 @@ namespace Tools
             int Nbr_Val = Dgv_Donneurs_Odres.RowCount;
             for (int i = 0; i < Nbr_Val; i++)
             {
-                Dgv_Donneurs_Odres.Rows[i].Cells["Selection"].Value = "false";
+                Dgv_Donneurs_Odres.Rows[i].Cells["Selection"].Value = false;
             }
         }
 
@@ -2272,7 +2274,7 @@ namespace Tools
             int Nbr_Val = Dgv_Beneficiaires.RowCount;
             for (int i = 0; i < Nbr_Val; i++)
             {
-                Dgv_Beneficiaires.Rows[i].Cells["Selection_Benef"].Value = "true";
+                Dgv_Beneficiaires.Rows[i].Cells["Selection_Benef"].Value = true;
             }
         }
 
@@ -2281,7 +2283,7 @@ namespace Tools
             int Nbr_Val = Dgv_Beneficiaires.RowCount;
             for (int i = 0; i < Nbr_Val; i++)
             {
-                Dgv_Beneficiaires.Rows[i].Cells["Selection_Benef"].Value = "false";
+                Dgv_Beneficiaires.Rows[i].Cells["Selection_Benef"].Value = false;
             }
         }
 

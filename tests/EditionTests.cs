@@ -171,21 +171,24 @@ namespace Tools.Tests
             Assert.Equal(new[] { "PMT-67890-0002" }, Doc.Descendants(Ns + "PmtInfId").Select(e => e.Value));
             Assert.Equal("2845.1", Doc.Descendants(Ns + "GrpHdr").Single().Element(Ns + "CtrlSum").Value);
             Assert.Equal("2", Doc.Descendants(Ns + "GrpHdr").Single().Element(Ns + "NbOfTxs").Value);
+            Assert.Equal(new object[] { "Visser Eva", "Bernard Paul" }, Fenetre.Dgv_Beneficiaires.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value));
+            Assert.Equal("2", Ui.Controle<Label>(Fenetre, "l_Val_Nbr_Beneficiaires").Text);
         }
 
         [Fact]
         public void Exporter_Des_Donneurs_D_Ordre_Les_Deplace_Dans_Le_Fichier_Choisi()
         {
             string Export = Path.Combine(Path.GetDirectoryName(Fichier), "export.xml");
-            Fenetre.Dgv_Donneurs_Odres.Rows[1].Cells["Selection"].Value = true;
+            Fenetre.Dgv_Donneurs_Odres.Rows[0].Cells["Selection"].Value = true;
             var Dialogues = Ui.Repondre(() => Ui.Controle<Button>(Fenetre, "B_Transferer").PerformClick(), Export);
-            Assert.EndsWith("|67890_sepa_example.xml", Dialogues[0]);
+            Assert.EndsWith("|12345_sepa_example.xml", Dialogues[0]);
             XDocument Doc = XDocument.Load(Export);
-            Assert.Equal(new[] { "PMT-67890-0002" }, Doc.Descendants(Ns + "PmtInfId").Select(e => e.Value));
-            Assert.Equal("2845.1", Doc.Descendants(Ns + "GrpHdr").Single().Element(Ns + "CtrlSum").Value);
-            Assert.Equal("2", Doc.Descendants(Ns + "GrpHdr").Single().Element(Ns + "NbOfTxs").Value);
+            Assert.Equal(new[] { "PMT-12345-0001" }, Doc.Descendants(Ns + "PmtInfId").Select(e => e.Value));
+            Assert.Equal("3730.75", Doc.Descendants(Ns + "GrpHdr").Single().Element(Ns + "CtrlSum").Value);
+            Assert.Equal("3", Doc.Descendants(Ns + "GrpHdr").Single().Element(Ns + "NbOfTxs").Value);
             Assert.Equal(1, Fenetre.Dgv_Donneurs_Odres.RowCount);
-            Assert.Equal("3730.75", Sauver().Descendants(Ns + "GrpHdr").Single().Element(Ns + "CtrlSum").Value);
+            Assert.Equal(new object[] { "Visser Eva", "Bernard Paul" }, Fenetre.Dgv_Beneficiaires.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value));
+            Assert.Equal("2845.1", Sauver().Descendants(Ns + "GrpHdr").Single().Element(Ns + "CtrlSum").Value);
         }
 
         /// <summary>Drags Chemin over Cible and drops it there, as Explorer would.</summary>
@@ -217,7 +220,7 @@ namespace Tools.Tests
             Ui.Controle<Button>(Fenetre, "B_Sel_All_Donneurs_Ordres").PerformClick();
             Ui.Controle<Button>(Fenetre, "B_Sel_All_Beneficiaires").PerformClick();
             Assert.All(Fenetre.Dgv_Donneurs_Odres.Rows.Cast<DataGridViewRow>(), r => Assert.True(bool.Parse(r.Cells["Selection"].FormattedValue.ToString())));
-            Assert.All(Fenetre.Dgv_Beneficiaires.Rows.Cast<DataGridViewRow>(), r => Assert.True(bool.Parse(r.Cells["Selection_Benef"].FormattedValue.ToString())));
+            Assert.All(Fenetre.Dgv_Beneficiaires.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(true, r.Cells["Selection_Benef"].Value));
             Ui.Controle<Button>(Fenetre, "B_Desel_All_Donneurs_Ordres").PerformClick();
             Ui.Controle<Button>(Fenetre, "B_Desel_All_Beneficiaires").PerformClick();
             Assert.All(Fenetre.Dgv_Donneurs_Odres.Rows.Cast<DataGridViewRow>(), r => Assert.False(bool.Parse(r.Cells["Selection"].FormattedValue.ToString())));

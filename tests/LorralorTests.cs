@@ -62,6 +62,7 @@ namespace Tools.Tests
             Selectionner(Fenetre.Dgv_Donneurs_Odres, 1);
             Assert.Equal(new object[] { "Visser Eva", "Bernard Paul" }, Colonne(Fenetre.Dgv_Beneficiaires, "Nom_Beneficiaire"));
             Assert.Equal(new object[] { 2845.10m }, Colonne(Fenetre.Dgv_Donnees_Controle, "Total_Montant"));
+            Assert.Equal("Objet paiem.", Fenetre.Dgv_Donneurs_Odres.Columns["Objet_Paiement"].HeaderText);
         }
 
         [Fact]
@@ -114,12 +115,13 @@ namespace Tools.Tests
         public void Etranger_Ouvrir_Montre_Les_Donneurs_Et_Un_Enregistrement_Illisible_Est_Signale()
         {
             string Fichier = Ui.Exemple("Lorralor_etranger.xml");
-            Frm_Lorralor_Etranger Fenetre = Ouvrir(new Frm_Lorralor_Etranger(Fichier, "FR"));
+            Frm_Lorralor_Etranger Fenetre = Ouvrir(new Frm_Lorralor_Etranger(Fichier, "NL"));
             Assert.Equal(new object[] { "ETR-2026-001", "ETR-2026-002" }, Colonne(Fenetre.Dgv_Donneurs_Odres, "Num_Reference_Fichier"));
             Assert.Equal(new object[] { "Martin Claire", "Schmidt Hans" }, Colonne(Fenetre.Dgv_Beneficiaires, "Nom_Beneficaire_Type06"));
             Selectionner(Fenetre.Dgv_Donneurs_Odres, 1);
             Assert.Equal(new object[] { "De Vries Anna" }, Colonne(Fenetre.Dgv_Beneficiaires, "Nom_Beneficaire_Type06"));
             Assert.Equal(new object[] { 3100m }, Colonne(Fenetre.Dgv_Donnees_Controle, "Total_Montant"));
+            Assert.Equal("Aantal registraties", Fenetre.Dgv_Donnees_Controle.Columns["Nbr_Enreg"].HeaderText);
             Fenetre.Close();
 
             File.WriteAllText(Fichier, File.ReadAllText(Fichier).Replace("<Montant_A_Payer_Type01>850.40<", "<Montant_A_Payer_Type01>huit<"));
@@ -139,6 +141,7 @@ namespace Tools.Tests
             Assert.Equal(new object[] { "2" }, Ui.Resultats(Ui.Chercher(Recherche, "NUM_REF_FICHIER", "contient", "002"), "Id_Donneur_Ordres"));
             Assert.Equal(2, Ui.Resultats(Ui.Chercher(Recherche, "NUM_IDENT_REMETTANT", "=", "411905847"), "Id_Donneur_Ordres").Length);
             Assert.Equal(new object[] { "2" }, Ui.Resultats(Ui.Chercher(Recherche, "NUM_IDENT_DONNEUR_ORDRE", ">=", "67890"), "Id_Donneur_Ordres"));
+            Assert.Equal(new object[] { "1" }, Ui.Resultats(Ui.Chercher(Recherche, "NUM_IDENT_DONNEUR_ORDRE", "compris_entre", "10000", "20000"), "Id_Donneur_Ordres"));
             Assert.Single(Ui.Repondre(() => Ui.Chercher(Recherche, "DT_CREATION", "=", "hier")));
 
             Ui.Chercher(Recherche, "NUM_IDENT_DONNEUR_ORDRE", ">", "50000");
