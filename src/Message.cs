@@ -222,9 +222,8 @@ namespace Tools
                               return "Voulez-vous effacer tous les bénéficiaires du donneurs d'ordres ";
                           
                           case "MSG_EFFACER_BENEF":
-                              // Ends with a space so the beneficiary's name can be appended. The
-                              // Dutch text for this key ends with "?" instead, so whatever is
-                              // appended after it follows the question mark there.
+                              // Ends with a space so the beneficiary's name can be appended, as
+                              // the Dutch text does.
                               return "Voulez-vous effacer le bénéficiaire ";
               
                           case "SUPPRESSION":
@@ -758,7 +757,7 @@ namespace Tools
                               return "Wilt u alle begunstigden van de opdrachtgever wissen ";
 
                           case "MSG_EFFACER_BENEF":
-                              return "Wilt u de begunstigden wissen?";
+                              return "Wilt u de begunstigde wissen ";
 
                           case "SUPPRESSION":
                               return "Schrapping";
@@ -921,7 +920,7 @@ namespace Tools
                               return "Rekeningnr van de begunstigde";
 
                           case "LOCALITE-PAYS":
-                              return "Adress";
+                              return "Plaats - Staat - Land";
 
                           case "COMMUNICATION":
                               return "Mededeling";
@@ -1053,7 +1052,7 @@ namespace Tools
                               return "Daar de  Iban-code niet in de databank zit, kan ze niet worden toegevoegd, gelieve correctie te vragen via presta";
 
                           case "MSG_NO_UNIQUE_ENTREPRISE":
-                              return "La colonne no unique entreprise servant d'identifiant ne peut pas être vide";
+                              return "De kolom uniek ondernemingsnummer dat als login dient, mag niet leeg zijn";
 
                           case "MSG_NO_UNIQUE_ENTREPRISE_TOO_LONG":
                               // Same 70-character limit as the French text and the matching length

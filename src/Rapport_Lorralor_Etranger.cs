@@ -63,9 +63,9 @@ namespace Tools
             // null.
             Liste_DO = ((BindingSource) Source.DataSource).DataSource as List<Donneurs_Ordres_Lorralor_Etranger>;
             
-            // Taken from the first ordering party, so an empty list throws here.
+            // Taken from the current ordering party, the one the report shows.
             var Date_Donneurs_Ordres = new ReportParameter("Date_Creation",
-                Liste_DO[0].Date_Creation.ToShortDateString());
+                Liste_DO[Frm_Lorralor.Dgv_Donneurs_Odres.CurrentRow.Index].Date_Creation.ToShortDateString());
 
             Source = new BindingSource();
             Source.DataSource = Frm_Lorralor.Dgv_Beneficiaires.DataSource;

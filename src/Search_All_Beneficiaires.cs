@@ -882,7 +882,10 @@ namespace Tools
         private void Dgv_Resultat_Recherche_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             // Clicking any cell selects the whole current row, which is the row B_Aller_Vers uses.
-            Dgv_Resultat_Recherche.CurrentRow.Selected = true;
+            if (Dgv_Resultat_Recherche.CurrentRow != null)
+            {
+                Dgv_Resultat_Recherche.CurrentRow.Selected = true;
+            }
         }
 
        //----------

@@ -213,7 +213,10 @@ namespace Tools
 
        private void Dgv_Resultat_Recherche_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-           Dgv_Resultat_Recherche.CurrentRow.Selected = true;
+           if (Dgv_Resultat_Recherche.CurrentRow != null)
+           {
+               Dgv_Resultat_Recherche.CurrentRow.Selected = true;
+           }
         }
 
        /// <summary>
@@ -293,7 +296,9 @@ namespace Tools
              { Critere_2 = long.Parse(this.Txt_Critere_2.Text); }
             }
             catch
-            { MessageBox.Show(this.Msg.GetMessage(this.Langue, "NO_CPT_KO")); }
+            { MessageBox.Show(this.Msg.GetMessage(this.Langue, "NO_CPT_KO"));
+            return Lst_Resultat;
+             }
 
             switch(Operateur_Comparaison)
             {

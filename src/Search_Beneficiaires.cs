@@ -605,7 +605,10 @@ namespace Tools
     private void Dgv_Resultat_Recherche_CellClick(object sender, DataGridViewCellEventArgs e)
     {
       // A click on any cell selects the whole row, which is the row button2_Click jumps to.
-      Dgv_Resultat_Recherche.CurrentRow.Selected = true;
+      if (Dgv_Resultat_Recherche.CurrentRow != null)
+      {
+        Dgv_Resultat_Recherche.CurrentRow.Selected = true;
+      }
     }
 
     private void button2_Click(object sender, EventArgs e)

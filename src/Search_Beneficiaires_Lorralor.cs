@@ -155,7 +155,10 @@ namespace Tools
         private void Dgv_Resultat_Recherche_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             // Clicking any cell selects the whole row, so the row to jump to is visibly marked.
-            Dgv_Resultat_Recherche.CurrentRow.Selected = true;
+            if (Dgv_Resultat_Recherche.CurrentRow != null)
+            {
+                Dgv_Resultat_Recherche.CurrentRow.Selected = true;
+            }
         }
 
         private void B_Aller_Vers_Click(object sender, EventArgs e)
@@ -296,9 +299,10 @@ namespace Tools
             }
             catch
             {
-                // Unlike the amount search, the search still runs after this message. Any bound
-                // that did not parse stays 0.
+                // As in the amount search, a bound that does not parse ends the search with an
+                // empty list.
                 MessageBox.Show(Msg.GetMessage(Langue, "NO_CPT_KO"));
+                return Lst_Search;
             }
 
             switch (Operateur_Comparaison)

@@ -96,7 +96,10 @@ namespace Tools
         {
             // Selects the whole row that holds the current cell, which is the row B_Aller_Vers
             // reads.
-            Dgv_Resultat_Recherche.CurrentRow.Selected = true;
+            if (Dgv_Resultat_Recherche.CurrentRow != null)
+            {
+                Dgv_Resultat_Recherche.CurrentRow.Selected = true;
+            }
         }
 
         private void B_Aller_Vers_Click(object sender, EventArgs e)
@@ -376,9 +379,10 @@ namespace Tools
             }
             catch
             {
-                // After a failed parse the message is shown, but the search still runs. Any bound
-                // that was not parsed keeps DateTime.MinValue.
+                // After a failed parse the message is shown and the search ends with an empty
+                // list.
                 MessageBox.Show(Msg.GetMessage(Langue, "DT_KO"));
+                return RsltquerynbrCheque;
             }
 
             switch (Operateur_Comparaison)
@@ -439,6 +443,7 @@ namespace Tools
             catch
             {
                 MessageBox.Show(Msg.GetMessage(Langue, "NO_CPT_KO"));
+                return RsltquerynbrCheque;
             }
 
             switch (Operateur_Comparaison)

@@ -265,8 +265,8 @@ namespace Tools
             List<Donneurs_Ordres> lst_recherche = new List<Donneurs_Ordres>();
             // An empty field counts as 0, so "=" with nothing typed looks for employer number 0.
             long Critere_1 = 0, Critere_2 = 0;
-            // If either field fails to parse, the message is shown and the search still runs. A
-            // field that did not parse keeps 0.
+            // If either field fails to parse, the message is shown and the search ends with an
+            // empty list.
             try
             {
                 if (Txt_Critere_1.Text != "")
@@ -277,6 +277,7 @@ namespace Tools
             catch
             {
                 MessageBox.Show(Msg.GetMessage(Langue, "NO_EMPLOYEUR_KO"));
+                return lst_recherche;
             }
 
             // "contient" has no case here and would return an empty list;
@@ -621,7 +622,10 @@ namespace Tools
         private void Dgv_Resultat_Recherche_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             // Selecting the whole row shows which entry "go to" will use.
-            Dgv_Resultat_Recherche.CurrentRow.Selected = true;
+            if (Dgv_Resultat_Recherche.CurrentRow != null)
+            {
+                Dgv_Resultat_Recherche.CurrentRow.Selected = true;
+            }
         }
 
         private void B_Aller_Vers_Click(object sender, EventArgs e)

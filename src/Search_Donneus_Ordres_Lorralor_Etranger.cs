@@ -128,7 +128,10 @@ namespace Tools
         private void Dgv_Resultat_Recherche_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             // Highlights the whole row of the clicked cell. B_Aller_Vers_Click reads CurrentRow.
-            Dgv_Resultat_Recherche.CurrentRow.Selected = true;
+            if (Dgv_Resultat_Recherche.CurrentRow != null)
+            {
+                Dgv_Resultat_Recherche.CurrentRow.Selected = true;
+            }
         }
 
         private void Cb_Comparaison_SelectedIndexChanged(object sender, EventArgs e)
@@ -314,9 +317,8 @@ namespace Tools
 
         /// <summary>
         /// Date search. An empty field leaves its bound at DateTime.MinValue, and DateTime.Parse
-        /// follows the current culture. A parse error shows DT_KO but the search still runs. A
-        /// bound that failed to parse stays at MinValue, and so does the second bound when the
-        /// first one fails.
+        /// follows the current culture. A parse error shows DT_KO and ends the search with an
+        /// empty list.
         /// </summary>
         private List<Donneurs_Ordres_Lorralor_Etranger> Rechercher_Par_Dt_Creation(string Operateur_Comparaison)
         {
@@ -338,6 +340,7 @@ namespace Tools
             catch
             {
                 MessageBox.Show(Msg.GetMessage(Langue, "DT_KO"));  		
+                return Lst_Resultat;
             }
 
 

@@ -190,13 +190,13 @@ namespace Tools
                 // handled; other input is ignored.
                 if (New_Name.Length > 2)
                 {
-                    this.listView1.Clear();
-                    this.listView1.Columns.Add("Files");
-                    this.listView1.Columns[0].Width = 500;
-
                     New_Name = New_Name.ToLower();
                     if (New_Name.Substring(1, 2) == ":\\")
                     {
+                        this.listView1.Clear();
+                        this.listView1.Columns.Add("Files");
+                        this.listView1.Columns[0].Width = 500;
+
                         // For example, "C:\Paie" becomes "\\client\c$\paie" after lowercasing.
                         Nouveau_Nom = @"\\client\" + New_Name.Replace(":\\", "$\\");
                         if (Directory.Exists(Nouveau_Nom))

@@ -289,7 +289,7 @@ namespace Tools
 
             // Entete holds the first line, and its fields feed the debtor block.
             int UpperBound = Entete.GetUpperBound(0);
-            for (int i = 0; i < UpperBound; i++)
+            for (int i = 0; i <= UpperBound; i++)
             {
                 Entete[i] = Entete[i].Trim();
             }
@@ -304,7 +304,7 @@ namespace Tools
                 No_Sequence ++;
                 Chaine = Ligne_Lue.Split('\t', ';');
                 UpperBound = Chaine.GetUpperBound(0);
-                for (int i = 0; i < UpperBound; i++)
+                for (int i = 0; i <= UpperBound; i++)
                 {
                     Chaine[i] = Chaine[i].Trim();
                 }
@@ -429,6 +429,11 @@ namespace Tools
             Sw.WriteLine("</PmtId>");
             Sw.WriteLine("<Amt>");
             double montant = 0;
+            // An empty amount counts as 0, as in the total.
+            if (Donnees[17] == "")
+            {
+                Donnees[17] = "0";
+            }
             // The amount is in cents, so 12345 gives 123.45.
             montant = double.Parse(Donnees[17].Replace(',','.'))/100;
             Sw.WriteLine("<InstdAmt Ccy=" + '"' + "EUR" + '"' + ">" + montant.ToString().Replace(',', '.') + "</InstdAmt>");
@@ -1364,9 +1369,13 @@ namespace Tools
             var PAy_Inf = (from Lire_En_Tete in Payment_Information.Descendants(NameSp + "PmtTpInf")
                                   select Lire_En_Tete).ToList();
             // The same applies to PmtTpInf: the priority is written only when there is exactly
-            // one.
+            // one. InstrPrty is optional, and comes first in PmtTpInf when it is added.
             if (PAy_Inf.Count == 1)
             {
+                if (PAy_Inf.ElementAt(0).Element(NameSp + "InstrPrty") == null)
+                {
+                    PAy_Inf.ElementAt(0).AddFirst(new XElement(NameSp + "InstrPrty"));
+                }
                 PAy_Inf.ElementAt(0).Element(NameSp + "InstrPrty").SetValue(Priorite);
                 Dgv_Donneurs_Odres.CurrentRow.Cells["InstrPrty"].Value = Priorite;
             }
@@ -1645,12 +1654,12 @@ namespace Tools
             var Fr = from c in Lst_Donneur_ordre[0].Descendants(NameSp + "CdtTrfTxInf")
                      where c.Descendants(NameSp + "PmtId").ElementAt(0).Element(NameSp + "EndToEndId").Value == EndToEndIdentification
                      select c;
-            // The transaction must contain exactly one Id element at any depth, or Single below
-            // throws. With none, the cell is reset and a warning is shown.
-            int Nbr = Fr.ElementAt(0).Descendants(NameSp + "Id").Count();
+            // The creditor account must contain exactly one Id element, or Single below throws.
+            // With none, the cell is reset and a warning is shown.
+            int Nbr = Fr.ElementAt(0).Descendants(NameSp + "CdtrAcct").Descendants(NameSp + "Id").Count();
             if (Nbr > 0)
             {
-                XElement Element_Iban = (from No_iban in Fr.ElementAt(0).Descendants(NameSp + "Id")
+                XElement Element_Iban = (from No_iban in Fr.ElementAt(0).Descendants(NameSp + "CdtrAcct").Descendants(NameSp + "Id")
                                          select No_iban).Single();
                 Element_Iban.Element(NameSp + "IBAN").SetValue(Iban);
             }
@@ -2234,16 +2243,18 @@ namespace Tools
                 Modifier_Nbr_Transaction_En_Tete(NumberOfTransactions, Fichier_Xml_A_Modifier);
                 Modifier_Somme_Controle_En_Tete(Somme, Fichier_Xml_A_Modifier);
 
-                // The exported ordering parties are then removed from the open document without
-                // asking, so export moves them out rather than copying them.
-                Effacer_Donneurs_Ordres_Selectionnes(true);
                 TextWriter sw = new StreamWriter(SaveFileDialog1.FileName);
                 Fichier_Xml_A_Modifier.Save(sw);
                 sw.Close();
+                // Once written, the exported ordering parties are removed from the open document
+                // without asking, so export moves them out rather than copying them.
+                Effacer_Donneurs_Ordres_Selectionnes(true);
                 MessageBox.Show(Msg.GetMessage(Langue,"EXPORT_OK") + SaveFileDialog1.FileName);
             }
             catch
             {
+                // Nothing left the open document, so the header gets its own totals back.
+                Calculer_En_Tete(Xd_Fichier_Xml);
                 MessageBox.Show(Msg.GetMessage(Langue, "EXPORT_ERREUR"), Msg.GetMessage(Langue, "ERREUR"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 Msg.GetMessage(Langue, "");
             }

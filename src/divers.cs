@@ -151,7 +151,7 @@ namespace Tools
             Compte_Banquaire = Compte_Banquaire.PadLeft(12, '0');
 
             // After padding, the last two digits are the check number and the first ten the base.
-            // Example: 000000009700 gives base 0000000097, whose remainder is 0, so control 00
+            // Example: 000000009797 gives base 0000000097, whose remainder is 0, so control 97
             // passes. Input longer than 12 characters, or with characters other than digits,
             // throws when parsed.
             decimal N_Compte_Banquaire_Controle = decimal.Parse(Compte_Banquaire.Substring(10, 2));
@@ -160,8 +160,11 @@ namespace Tools
 
             decimal restant = N_Compte_Banquaire % 97;
 
-            // The remainder is compared as is, so a base that is a multiple of 97 needs control
-            // 00. Control 97 never matches here.
+            // A base that is a multiple of 97 has control 97, not 00.
+            if (restant == 0)
+            {
+                restant = 97;
+            }
             if (restant == N_Compte_Banquaire_Controle)
             {
                 compte_bancaire_valide = true;
@@ -202,13 +205,13 @@ namespace Tools
                                            Amount = Convert.ToDouble(c.Descendants(NameSp + "Amt").FirstOrDefault().Element(NameSp + "InstdAmt").Value.Replace(".", ",")),
                                            Bic = c.Descendants(NameSp + "FinInstnId").Count() == 0 ? "" : c.Descendants(NameSp + "FinInstnId").FirstOrDefault().Element(NameSp + "BIC").Value,
                                            Name = c.Descendants(NameSp + "Cdtr").FirstOrDefault().Element(NameSp + "Nm").Value.Replace("apos;", ""),         
-                                           CreditorAccount_Iban = c.Descendants(NameSp + "Id").Count() == 0 ? "" : c.Descendants(NameSp + "Id").FirstOrDefault().Element(NameSp + "IBAN").Value,
+                                           CreditorAccount_Iban = c.Descendants(NameSp + "CdtrAcct").Descendants(NameSp + "Id").Count() == 0 ? "" : c.Descendants(NameSp + "CdtrAcct").Descendants(NameSp + "Id").FirstOrDefault().Element(NameSp + "IBAN").Value,
                                            Categorie_Paiement = c.Descendants(NameSp + "Purp").Count() == 0 ? "" : c.Descendants(NameSp + "Purp").FirstOrDefault().Element(NameSp + "Cd").Value,
-                                           Code_Pays = c.Descendants(NameSp + "PstlAdr").FirstOrDefault().Element(NameSp + "Ctry").Value,
+                                           Code_Pays = c.Descendants(NameSp + "Cdtr").Descendants(NameSp + "PstlAdr").Count() == 0 ? "" : c.Descendants(NameSp + "Cdtr").Descendants(NameSp + "PstlAdr").FirstOrDefault().Element(NameSp + "Ctry").Value,
                                            No_Ligne_Donneur_Ordre = No_Ligne_Donneur_Ordre,
                                            PaymentInformationIdentification_Donneurs_Ordres = Id_debiteur,
                                            No_Ligne = No_Ligne++,
-                                           Adresse = string.Join(" ", c.Descendants(NameSp + "PstlAdr").FirstOrDefault().Elements(NameSp + "AdrLine").Select(e => e.Value))
+                                           Adresse = string.Join(" ", c.Descendants(NameSp + "Cdtr").Descendants(NameSp + "PstlAdr").Elements(NameSp + "AdrLine").Select(e => e.Value))
                                        }).ToList();
 
 
@@ -243,9 +246,9 @@ namespace Tools
                                          No_Unique_Entreprise = c.Descendants(NameSp + "Dbtr").Descendants(NameSp + "Othr").Count() == 0 ? "" : c.Descendants(NameSp + "Dbtr").Descendants(NameSp + "Othr").FirstOrDefault().Element(NameSp + "Id").Value,
                                          Iban = c.Descendants(NameSp + "DbtrAcct").Descendants(NameSp + "Id").FirstOrDefault().Element(NameSp + "IBAN").Value,
                                          Bic = c.Descendants(NameSp + "DbtrAgt").Descendants(NameSp + "FinInstnId").FirstOrDefault().Element(NameSp + "BIC").Value,
-                                         Code_Pays = c.Descendants(NameSp + "PstlAdr").FirstOrDefault().Element(NameSp + "Ctry").Value,                                                                                                                        
-                                         Adresse = string.Join(" ", c.Descendants(NameSp + "PstlAdr").FirstOrDefault().Elements(NameSp + "AdrLine").Select(e => e.Value)),
-                                         InstrPrty = c.Descendants(NameSp + "PmtTpInf").FirstOrDefault().Element(NameSp + "InstrPrty").Value.ToString().ToUpper(),                                         
+                                         Code_Pays = c.Descendants(NameSp + "Dbtr").Descendants(NameSp + "PstlAdr").Count() == 0 ? "" : c.Descendants(NameSp + "Dbtr").Descendants(NameSp + "PstlAdr").FirstOrDefault().Element(NameSp + "Ctry").Value,                                                                                                                        
+                                         Adresse = string.Join(" ", c.Descendants(NameSp + "Dbtr").Descendants(NameSp + "PstlAdr").Elements(NameSp + "AdrLine").Select(e => e.Value)),
+                                         InstrPrty = c.Descendants(NameSp + "PmtTpInf").Elements(NameSp + "InstrPrty").Count() == 0 ? "NORM" : c.Descendants(NameSp + "PmtTpInf").Elements(NameSp + "InstrPrty").FirstOrDefault().Value.ToString().ToUpper(),                                         
                                          No_Ligne = No_Ligne++
                                      }).ToList();
 
@@ -632,9 +635,8 @@ namespace Tools
         }
 
         /// <summary>
-        /// Builds new ordering-party objects field by field. InstrPrty is not copied, so clones
-        /// keep the default value for it. No_Employeur is copied although the XML reader never sets
-        /// it.
+        /// Builds new ordering-party objects field by field. No_Employeur is copied although the XML
+        /// reader never sets it.
         /// </summary>
         public List<Donneurs_Ordres> Cloner_Liste_Donneurs_Ordres(List<Donneurs_Ordres> Liste_Donneurs_Ordres)
         {
@@ -659,6 +661,7 @@ namespace Tools
                 Donneurs_Ordre.NumberOfTransactions = Donneurs_Ordre_Lu.NumberOfTransactions;
                 Donneurs_Ordre.CtrlSum = Donneurs_Ordre_Lu.CtrlSum;                
                 Donneurs_Ordre.PaymentInformationIdentification = Donneurs_Ordre_Lu.PaymentInformationIdentification;
+                Donneurs_Ordre.InstrPrty = Donneurs_Ordre_Lu.InstrPrty;
                 Donneurs_Ordre.No_Ligne = Donneurs_Ordre_Lu.No_Ligne;
 
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Xunit;
@@ -66,15 +67,15 @@ namespace Tools.Tests
                 Champs[31] = "GEBABEBB"; Champs[32] = Iban; Champs[33] = "KREDBEBB"; Champs[34] = "BE";
                 return string.Join(";", Champs);
             };
-            File.WriteAllLines(Csv, new[] { Ligne("125050", "Dupont Marie", "BE71096123456769"), Ligne("98025", "Alberts Jan", "BE62510007547061") });
+            File.WriteAllLines(Csv, new[] { Ligne("125050", "Dupont Marie", "BE71096123456769"), Ligne("98025", "Alberts Jan", "BE62510007547061"), Ligne("", "Coulon Luc", "BE62510007547061") });
 
             Tools Sepa = Ui.Ouvrir_Sepa(Csv);
             string Xml = Path.Combine(Dossier, "FOPAI_0881_PAIE.xml");
             Assert.Equal(Xml, Sepa.Fichier_Xml);
-            Assert.Equal(2, Sepa.Dgv_Beneficiaires.RowCount);
+            Assert.Equal(3, Sepa.Dgv_Beneficiaires.RowCount);
             XDocument Doc = XDocument.Load(Xml);
             Assert.Equal("0411905847", Doc.Descendants(Ns + "InitgPty").Descendants(Ns + "Id").Last().Value);
-            Assert.Equal(new[] { "1250.5", "980.25" }, Doc.Descendants(Ns + "InstdAmt").Select(a => a.Value));
+            Assert.Equal(new[] { "1250.5", "980.25", "0" }, Doc.Descendants(Ns + "InstdAmt").Select(a => a.Value));
             Assert.Equal("2230.75", Doc.Descendants(Ns + "GrpHdr").Single().Element(Ns + "CtrlSum").Value);
         }
 
@@ -163,6 +164,37 @@ namespace Tools.Tests
         }
 
         [Fact]
+        public void Les_Adresses_L_Identifiant_Du_Beneficiaire_Et_La_Priorite_Facultatifs_Se_Lisent_Et_Se_Modifient()
+        {
+            // 67890 has no address and no priority, Visser Eva an identifier before her account,
+            // and Bernard Paul no address.
+            string Xml = Regex.Replace(File.ReadAllText(Fichier), @"(<Nm>(Transports Peeters NV|Bernard Paul)</Nm>)\s*<PstlAdr>.*?</PstlAdr>", "$1", RegexOptions.Singleline);
+            Xml = Regex.Replace(Xml.Replace("<InstrPrty>HIGH</InstrPrty>", ""), @"(1012 Amsterdam</AdrLine>\s*</PstlAdr>)", "$1<Id><PrvtId><Othr><Id>NL-778</Id></Othr></PrvtId></Id>");
+            File.WriteAllText(Fichier, Xml);
+            Ui.Menu(Fenetre, "F_Fermer");
+            Ui.Repondre(() => Ui.Menu(Fenetre, "F_Ouvrir"), Fichier);
+            DataGridViewRow Peeters = Fenetre.Dgv_Donneurs_Odres.Rows[1];
+            Assert.Equal(new object[] { "", "", "NORM" }, new[] { Peeters.Cells["Code_Pays"].Value, Peeters.Cells["Adresse"].Value, Peeters.Cells["Col_Priorite"].Value });
+            Assert.Equal("BE", Fenetre.Dgv_Donneurs_Odres.Rows[0].Cells["Code_Pays"].Value);
+
+            Fenetre.Dgv_Donneurs_Odres.CurrentCell = Peeters.Cells["Name"];
+            Assert.Equal(new object[] { "NL91ABNA0417164300", "BE43068999999501" }, Fenetre.Dgv_Beneficiaires.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["CreditorAccount_Iban"].Value));
+            Assert.Equal(new object[] { "", "" }, new[] { Fenetre.Dgv_Beneficiaires.Rows[1].Cells["Code_Pays"].Value, Fenetre.Dgv_Beneficiaires.Rows[1].Cells["Adresse"].Value });
+            Assert.Empty(Saisir(Fenetre.Dgv_Beneficiaires, 0, "CreditorAccount_Iban", "NL20INGB0001234567"));
+            Fenetre.Dgv_Donneurs_Odres.CurrentCell = Peeters.Cells["Col_Priorite"];
+            Fenetre.Dgv_Donneurs_Odres.BeginEdit(true);
+            // Mono's editing combo opens on its first item, HIGH, whatever the cell holds.
+            ((ComboBox)Fenetre.Dgv_Donneurs_Odres.EditingControl).SelectedValue = "NORM";
+            ((ComboBox)Fenetre.Dgv_Donneurs_Odres.EditingControl).SelectedValue = "HIGH";
+            Fenetre.Dgv_Donneurs_Odres.EndEdit();
+
+            XElement Paiement_67890 = Paiement(Sauver(), "PMT-67890-0002");
+            Assert.Equal("HIGH", Paiement_67890.Element(Ns + "PmtTpInf").Elements().First().Value);
+            Assert.Equal("NL20INGB0001234567", Paiement_67890.Descendants(Ns + "CdtrAcct").First().Descendants(Ns + "IBAN").Single().Value);
+            Assert.Equal("NL-778", Paiement_67890.Descendants(Ns + "Cdtr").First().Descendants(Ns + "Id").Last().Value);
+        }
+
+        [Fact]
         public void Effacer_Un_Donneur_D_Ordre_Recalcule_L_En_Tete()
         {
             Fenetre.Dgv_Donneurs_Odres.Rows[0].Cells["Selection"].Value = true;
@@ -180,6 +212,10 @@ namespace Tools.Tests
         {
             string Export = Path.Combine(Path.GetDirectoryName(Fichier), "export.xml");
             Fenetre.Dgv_Donneurs_Odres.Rows[0].Cells["Selection"].Value = true;
+            var Echec = Ui.Repondre(() => Ui.Controle<Button>(Fenetre, "B_Transferer").PerformClick(), Path.Combine(Path.GetDirectoryName(Fichier), "absent", "export.xml"));
+            Assert.Equal("Erreur|Problème lors de l'exportation des donneurs d'ordres", Echec[1]);
+            Assert.Equal(2, Fenetre.Dgv_Donneurs_Odres.RowCount);
+            Assert.Equal(6575.85, (double)Fenetre.Dgv_En_Tete.Rows[0].Cells["CtrlSum"].Value, 2);
             var Dialogues = Ui.Repondre(() => Ui.Controle<Button>(Fenetre, "B_Transferer").PerformClick(), Export);
             Assert.EndsWith("|12345_sepa_example.xml", Dialogues[0]);
             XDocument Doc = XDocument.Load(Export);
@@ -243,6 +279,7 @@ namespace Tools.Tests
             Assert.Equal(2, Ui.Resultats(Ui.Chercher(Recherche, "code_pays", "=", "be"), "Name").Length);
             Assert.Equal("2", Ui.Controle<Label>(Recherche, "l_Val_Nbr_Donneurs_Ordres").Text);
             Assert.Single(Ui.Repondre(() => Ui.Chercher(Recherche, "NO_EMPLOYEUR", "=", "abc")));
+            Ui.Cliquer_En_Tete(Recherche);
 
             Ui.Chercher(Recherche, "identifiant", "=", "pmt-67890-0002");
             Ui.Controle<Button>(Recherche, "B_Aller_Vers").PerformClick();
@@ -255,6 +292,7 @@ namespace Tools.Tests
         {
             Ui.Menu(Fenetre, "A_R_Beneificiaires_Ordre_Courant");
             Form Recherche = Ui.Ouvertes("Search_Beneficiaires").Single();
+            Assert.Equal(6, Ui.Controle<ComboBox>(Recherche, "Cb_Comparaison").Items.Count);
             Assert.Equal(new object[] { "Dupont Marie", "Coulon Luc" }, Ui.Resultats(Ui.Chercher(Recherche, "montant", ">=", "1250.50"), "Name"));
             Assert.Equal(new object[] { "Alberts Jan" }, Ui.Resultats(Ui.Chercher(Recherche, "montant", "compris_entre", "900", "1000"), "Name"));
             Assert.Equal(new object[] { "Coulon Luc" }, Ui.Resultats(Ui.Chercher(Recherche, "adresse", "contient", "liege"), "Name"));
@@ -262,6 +300,7 @@ namespace Tools.Tests
             Assert.Equal("1", Ui.Controle<Label>(Recherche, "l_Val_Nbr_Beneficiaires").Text);
             Assert.Single(Ui.Repondre(() => Ui.Chercher(Recherche, "montant", "=", "douze")));
             Assert.Empty(Ui.Resultats(Recherche, "Name"));
+            Ui.Cliquer_En_Tete(Recherche);
 
             Ui.Chercher(Recherche, "nom", "=", "coulon luc");
             Ui.Controle<Button>(Recherche, "B_Aller_Vers").PerformClick();
@@ -273,10 +312,12 @@ namespace Tools.Tests
         {
             Ui.Menu(Fenetre, "A_R_Tous_Beneficiaires");
             Form Recherche = Ui.Ouvertes("Search_All_Beneficiaires").Single();
+            Assert.Equal(6, Ui.Controle<ComboBox>(Recherche, "Cb_Comparaison").Items.Count);
             Assert.Equal(new object[] { "Coulon Luc", "Visser Eva" }, Ui.Resultats(Ui.Chercher(Recherche, "montant", ">", "1300"), "Name"));
             Assert.Equal(new object[] { "Visser Eva" }, Ui.Resultats(Ui.Chercher(Recherche, "no_iban", "contient", "nl91"), "Name"));
             Assert.Equal("1", Ui.Controle<Label>(Recherche, "l_Val_Nbr_Beneficiaires").Text);
             Assert.Single(Ui.Repondre(() => Ui.Chercher(Recherche, "montant", "<", "x")));
+            Ui.Cliquer_En_Tete(Recherche);
 
             Ui.Chercher(Recherche, "nom", "=", "bernard paul");
             Ui.Controle<Button>(Recherche, "B_Aller_Vers").PerformClick();

@@ -78,6 +78,7 @@ namespace Tools.Tests
             Assert.Equal(new object[] { "Dupont Marie" }, Ui.Resultats(Ui.Chercher(Recherche, "no_cpte", "<", "96123456769"), "Nom_Beneficiaire"));
             Assert.Single(Ui.Repondre(() => Ui.Chercher(Recherche, "montant", "=", "abc")));
             Assert.Single(Ui.Repondre(() => Ui.Chercher(Recherche, "no_cpte", "=", "abc")));
+            Ui.Cliquer_En_Tete(Recherche);
 
             Ui.Chercher(Recherche, "nom", "=", "Coulon Luc");
             Ui.Controle<Button>(Recherche, "B_Aller_Vers").PerformClick();
@@ -91,6 +92,8 @@ namespace Tools.Tests
             Ui.Controle<Button>(Fenetre, "B_Rechercher_Dans_Tous_Beneficaires").PerformClick();
             Form Recherche = Ui.Ouvertes("Search_All_Beneficiaires_Lorralor").Single();
             Assert.Equal(new object[] { "Coulon Luc", "Visser Eva" }, Ui.Resultats(Ui.Chercher(Recherche, "montant", ">=", "1500"), "Nom_Beneficiaire"));
+            Assert.Empty(Ui.Resultats(Ui.Chercher(Recherche, "nom", "=", "Personne"), "Nom_Beneficiaire"));
+            Ui.Cliquer_En_Tete(Recherche);
 
             Ui.Chercher(Recherche, "nom", "=", "Bernard Paul");
             Ui.Controle<Button>(Recherche, "B_Aller_Vers").PerformClick();
@@ -138,6 +141,7 @@ namespace Tools.Tests
             Assert.Equal(2, Ui.Resultats(Ui.Chercher(Recherche, "DT_CREATION", "=", "02/12/2026"), "Id_Donneur_Ordres").Length);
             Assert.Equal(2, Ui.Resultats(Ui.Chercher(Recherche, "CD_PROTOCOLAIRE", ">=", "51"), "Id_Donneur_Ordres").Length);
             Assert.Empty(Ui.Resultats(Ui.Chercher(Recherche, "CD_APPLICATION", "<", "51"), "Id_Donneur_Ordres"));
+            Ui.Cliquer_En_Tete(Recherche);
             Assert.Equal(new object[] { "2" }, Ui.Resultats(Ui.Chercher(Recherche, "NUM_REF_FICHIER", "contient", "002"), "Id_Donneur_Ordres"));
             Assert.Equal(2, Ui.Resultats(Ui.Chercher(Recherche, "NUM_IDENT_REMETTANT", "=", "411905847"), "Id_Donneur_Ordres").Length);
             Assert.Equal(new object[] { "2" }, Ui.Resultats(Ui.Chercher(Recherche, "NUM_IDENT_DONNEUR_ORDRE", ">=", "67890"), "Id_Donneur_Ordres"));
@@ -174,6 +178,7 @@ namespace Tools.Tests
             Ui.Chercher(Recherche, "COMMUNICATION", "contient", "Honor");
             Assert.Equal(new object[] { "Martin Claire" }, Noms());
             Assert.Single(Ui.Repondre(() => Ui.Chercher(Recherche, "MONTANT", "=", "abc")));
+            Ui.Cliquer_En_Tete(Recherche);
 
             Ui.Chercher(Recherche, "NOM", "=", "Schmidt Hans");
             Ui.Controle<Button>(Recherche, "B_Aller_Vers").PerformClick();

@@ -42,6 +42,7 @@ namespace Tools.Tests
             Assert.Equal(0, Fenetre.Dgv_Beneficiaires.RowCount);
             Assert.False(Ui.Controle<Button>(Fenetre, "B_Rechercher_Dans_Donneurs_Ordres").Enabled);
             Assert.Equal("", Ui.Controle<TextBox>(Fenetre, "Txt_Fichier_Xml").Text);
+            Assert.Empty(Ui.Repondre(() => Ui.Menu(Fenetre, "F_Sauver")));
         }
 
         [Fact]

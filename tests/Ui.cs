@@ -95,6 +95,15 @@ namespace Tools.Tests
         }
 
         /// <summary>
+        /// Clicks the result grid's first column header as Windows Forms reports it, a CellClick on
+        /// row -1 (Mono raises none for a header).
+        /// </summary>
+        public static void Cliquer_En_Tete(Form Recherche)
+        {
+            Recherche.GetType().GetMethod("Dgv_Resultat_Recherche_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Recherche, new object[] { Ui.Controle<DataGridView>(Recherche, "Dgv_Resultat_Recherche"), new DataGridViewCellEventArgs(0, -1) });
+        }
+
+        /// <summary>
         /// Runs Action and answers each modal dialog it shows with the next answer: a
         /// DialogResult, a path typed into a file dialog and accepted, or an Action that handles
         /// (and closes) the form itself. A message box takes OK once the answers run out. Returns
