@@ -50,29 +50,21 @@ namespace Tools
             }
 
             var Param_Langue = new ReportParameter("Param_Langue", Langue);
-            var N_F = new ReportParameter("Nom_Fichier", Nom);
+            var Param_Nom_Fichier = new ReportParameter("Nom_Fichier", Nom);
             var Liste_DO = new List<Donneurs_Ordres_Lorralor_Etranger>();
             var Liste_Ben = new List<Beneficiaires_Lorralor_Etranger>();
             var Liste_Ctrl = new List<Donnees_Controles_Lorralor_Etranger>();
 
-            var Source = new BindingSource();
-
-            Source = new BindingSource();
-            Source.DataSource = Frm_Lorralor.Dgv_Donneurs_Odres.DataSource;
             // Expects a BindingSource over this list type; any other source throws here or gives
             // null.
-            Liste_DO = ((BindingSource) Source.DataSource).DataSource as List<Donneurs_Ordres_Lorralor_Etranger>;
+            Liste_DO = ((BindingSource) Frm_Lorralor.Dgv_Donneurs_Odres.DataSource).DataSource as List<Donneurs_Ordres_Lorralor_Etranger>;
             
             // Taken from the current ordering party, the one the report shows.
             var Date_Donneurs_Ordres = new ReportParameter("Date_Creation",
                 Liste_DO[Frm_Lorralor.Dgv_Donneurs_Odres.CurrentRow.Index].Date_Creation.ToShortDateString());
 
-            Source = new BindingSource();
-            Source.DataSource = Frm_Lorralor.Dgv_Beneficiaires.DataSource;
-            Liste_Ben = ((BindingSource) Source.DataSource).DataSource as List<Beneficiaires_Lorralor_Etranger>;
+            Liste_Ben = ((BindingSource) Frm_Lorralor.Dgv_Beneficiaires.DataSource).DataSource as List<Beneficiaires_Lorralor_Etranger>;
 
-            Source = new BindingSource();
-            Source.DataSource = Frm_Lorralor.Dgv_Donnees_Controle.DataSource;
             Liste_Ctrl = (List<Donnees_Controles_Lorralor_Etranger>) Frm_Lorralor.Dgv_Donnees_Controle.DataSource;
 
             // OrderBy returns a new list, so the grid's list keeps its order.
@@ -88,7 +80,7 @@ namespace Tools
             Donnees_Controles_Lorralor_EtrangerBindingSource.DataSource = Liste_Ctrl[0];
 
             Rapport_1.LocalReport.SetParameters(Param_Langue);
-            Rapport_1.LocalReport.SetParameters(N_F);
+            Rapport_1.LocalReport.SetParameters(Param_Nom_Fichier);
             Rapport_1.LocalReport.SetParameters(Date_Donneurs_Ordres);
             Rapport_1.RefreshReport();
         }

@@ -63,20 +63,12 @@ namespace Tools
             List<Beneficiaires_Lorralor> L_Beneficiaires = new List<Beneficiaires_Lorralor>();
             List<Donnees_Controles_Lorralor> L_Donnees_Controle = new List<Donnees_Controles_Lorralor>();
 
-            BindingSource Sbind = new BindingSource();
-
-            Sbind = new BindingSource();
-            Sbind.DataSource = Frm_Lorralor.Dgv_Donneurs_Odres.DataSource;
             // The grid must be bound to a BindingSource over a List; any other source gives null
             // here and the sort below throws.
-            L_Donneurs_Ordres = ((BindingSource)Sbind.DataSource).DataSource as List<Donneurs_Ordres_Lorralor>;
+            L_Donneurs_Ordres = ((BindingSource)Frm_Lorralor.Dgv_Donneurs_Odres.DataSource).DataSource as List<Donneurs_Ordres_Lorralor>;
 
-            Sbind = new BindingSource();
-            Sbind.DataSource = Frm_Lorralor.Dgv_Beneficiaires.DataSource;
-            L_Beneficiaires = ((BindingSource)Sbind.DataSource).DataSource as List<Beneficiaires_Lorralor>;
+            L_Beneficiaires = ((BindingSource)Frm_Lorralor.Dgv_Beneficiaires.DataSource).DataSource as List<Beneficiaires_Lorralor>;
 
-            Sbind = new BindingSource();
-            Sbind.DataSource = Frm_Lorralor.Dgv_Donnees_Controle.DataSource;
             // Unlike the other grids, this one is bound directly to the list; only its first entry
             // is reported, so an empty list throws.
             L_Donnees_Controle = (List<Donnees_Controles_Lorralor>)Frm_Lorralor.Dgv_Donnees_Controle.DataSource;

@@ -10,7 +10,7 @@ namespace Tools
 {
     public partial class Rapport_Lorralor_Sepa : Form
     {
-        Tools Frm_Lorralor = new Tools("", "");
+        Tools Frm_Tools = new Tools("", "");
         string Langue;
 
         public Rapport_Lorralor_Sepa()
@@ -21,8 +21,8 @@ namespace Tools
             {
                 if (Frm.Name == "Tools")
                 {
-                    Frm_Lorralor = ((Tools)Frm);
-                    this.Langue = Frm_Lorralor.Langue;
+                    Frm_Tools = (Tools)Frm;
+                    this.Langue = Frm_Tools.Langue;
                 }
             }
             InitializeComponent();
@@ -43,7 +43,7 @@ namespace Tools
                   Rapport_2.LocalReport.ReportEmbeddedResource = "Tools.Rapports.Seconde_Page_Sepa_France.rdlc";
               }
 
-              String Fichier = Frm_Lorralor.Fichier_Xml;
+              String Fichier = Frm_Tools.Fichier_Xml;
 
               // Only the file name is shown; a path FileInfo rejects gives an empty name.
               try
@@ -62,19 +62,14 @@ namespace Tools
               List<Beneficiaires> Lst_Beneficaires = new List<Beneficiaires>();
               List<Donneurs_Ordres> Lst_Donneurs = new List<Donneurs_Ordres>();
               List<En_Tete> Lst_Entete = new List<En_Tete>();
-              BindingSource Binds = new BindingSource();
 
               // Index of the selected ordering-party row, used on the cloned list; this assumes
               // the clone keeps the grid's order.
-              Int32 Position = Frm_Lorralor.Dgv_Donneurs_Odres.CurrentRow.Index;
+              Int32 Position = Frm_Tools.Dgv_Donneurs_Odres.CurrentRow.Index;
 
-              Binds = new BindingSource();
-              Binds.DataSource = Frm_Lorralor.Dgv_Donneurs_Odres.DataSource;
-              Lst_Donneurs = (((BindingSource)(Binds.DataSource)).DataSource) as List<Donneurs_Ordres>;
+              Lst_Donneurs = ((BindingSource)Frm_Tools.Dgv_Donneurs_Odres.DataSource).DataSource as List<Donneurs_Ordres>;
 
-              Binds = new BindingSource();
-              Binds.DataSource = Frm_Lorralor.Dgv_Beneficiaires.DataSource;
-              Lst_Beneficaires = (((BindingSource)(Binds.DataSource)).DataSource) as List<Beneficiaires>;
+              Lst_Beneficaires = ((BindingSource)Frm_Tools.Dgv_Beneficiaires.DataSource).DataSource as List<Beneficiaires>;
 
               Divers Dv = new Divers(); 
 
@@ -93,9 +88,7 @@ namespace Tools
                   Fr.CreditorAccount_Iban = Formatter_Iban(Fr.CreditorAccount_Iban);
               }
 
-              Binds = new BindingSource();
-              Binds.DataSource = Frm_Lorralor.Dgv_En_Tete.DataSource;
-              Lst_Entete = (List<En_Tete>)(Frm_Lorralor.Dgv_En_Tete.DataSource);
+              Lst_Entete = (List<En_Tete>)Frm_Tools.Dgv_En_Tete.DataSource;
               Lst_Bene = Lst_Bene.OrderBy(nom => nom.Name).ToList();
 
               this.Donneurs_OrdresBindingSource.DataSource = Lst_Donneurs_1[Position];
