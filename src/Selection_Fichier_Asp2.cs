@@ -48,9 +48,7 @@ namespace Tools
                 Variables_Globales.Lecteur = Txt_Disque.Text.Substring(0, 1).ToLower();
                 string Tst_Char = Lbl_Chemin.Text.Substring(Lbl_Chemin.Text.Length - 1, 1);
                 if (Tst_Char != "\\") { Lbl_Chemin.Text = Lbl_Chemin.Text + "\\"; }
-                string R_Tmp = "";
-                R_Tmp = Lbl_Chemin.Text.ToLower().Replace(Variables_Globales.Lecteur + ":\\", "\\\\client\\" + Variables_Globales.Lecteur + "$\\");
-                Variables_Globales.Save_Directory_Asp = R_Tmp.ToLower();
+                Variables_Globales.Save_Directory_Asp = Lbl_Chemin.Text.ToLower().Replace(Variables_Globales.Lecteur + ":\\", "\\\\client\\" + Variables_Globales.Lecteur + "$\\").ToLower();
                 Variables_Globales.Repertoire_Asp = Lbl_Chemin.Text.ToLower();
                 Variables_Globales.Drive_Unc = "\\\\client\\" + Variables_Globales.Lecteur + "$\\";
                 
@@ -171,8 +169,7 @@ namespace Tools
 
                 foreach (string strFile in Tab_Fichier)
                 {
-                    string R_Tmp = Path.GetFileName(strFile);
-                    ListViewItem itm = new ListViewItem(R_Tmp);
+                    ListViewItem itm = new ListViewItem(Path.GetFileName(strFile));
                     itm.Tag = strFile;
                     listView1.Items.Add(itm);
                 }
