@@ -55,7 +55,7 @@ namespace Tools
             Lire_Donnees_Controles = Lecteur_Donnees_Controles;
             this.Cles_Colonnes = Cles_Colonnes;
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("fr-be");
-            System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.CurrencySymbol = '\u20ac'.ToString();
+            System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.CurrencySymbol = "€";
             Langue = Lng;
             Fichier_Lorralor = Nom_Fichier;
             Name = Nom;

@@ -48,7 +48,7 @@ namespace Tools
             // A CultureInfo built with its constructor is writable, so the currency symbol can be
             // set here. The "c" format on the CtrlSum and Amount columns then shows amounts with
             // €.
-            System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.CurrencySymbol = '\u20ac'.ToString();
+            System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.CurrencySymbol = "€";
             if (Lng != "")
             {
                 Langue = Lng;
