@@ -139,6 +139,7 @@ namespace Tools
             else
             {
                 Txt_Critere_2.Visible = false;
+                Txt_Critere_2.Text = "";
                 l_et.Visible = false;
             }
             

@@ -149,6 +149,7 @@ namespace Tools
             else
             {
                 this.Txt_Critere_2.Visible = false;
+                this.Txt_Critere_2.Text = "";
                 this.l_et.Visible = false;
             }
         }

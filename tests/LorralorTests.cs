@@ -141,6 +141,11 @@ namespace Tools.Tests
             Assert.Equal(2, Ui.Resultats(Ui.Chercher(Recherche, "DT_CREATION", "=", "02/12/2026"), "Id_Donneur_Ordres").Length);
             Assert.Equal(2, Ui.Resultats(Ui.Chercher(Recherche, "CD_PROTOCOLAIRE", ">=", "51"), "Id_Donneur_Ordres").Length);
             Assert.Empty(Ui.Resultats(Ui.Chercher(Recherche, "CD_APPLICATION", "<", "51"), "Id_Donneur_Ordres"));
+            // The search above left "0" in the hidden second field; a date search still reads only the first.
+            Ui.Choisir(Ui.Controle<ComboBox>(Recherche, "Cb_Criteres"), "DT_CREATION");
+            Ui.Controle<TextBox>(Recherche, "Txt_Critere_1").Text = "02/12/2026";
+            Assert.Empty(Ui.Repondre(() => Ui.Controle<Button>(Recherche, "B_Chercher").PerformClick()));
+            Assert.Equal(2, Ui.Resultats(Recherche, "Id_Donneur_Ordres").Length);
             Ui.Cliquer_En_Tete(Recherche);
             Assert.Equal(new object[] { "2" }, Ui.Resultats(Ui.Chercher(Recherche, "NUM_REF_FICHIER", "contient", "002"), "Id_Donneur_Ordres"));
             Assert.Equal(2, Ui.Resultats(Ui.Chercher(Recherche, "NUM_IDENT_REMETTANT", "=", "411905847"), "Id_Donneur_Ordres").Length);
